@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System;
+using System.Configuration;
 using System.Net;
 using System.Net.Http;
 using System.Text;
@@ -60,7 +61,7 @@ namespace renravia
         /// </summary>
         static public String addresstolat(string address)
         {
-            string url = string.Format("https://maps.google.com/maps/api/geocode/json?sensor=false&address={0}&language=zh-TW&key=YOUR_API_KEY", address);
+            string url = string.Format(ConfigurationManager.AppSettings["Geocoder"] + "?sensor=false&address={0}&language=zh-TW&key=YOUR_API_KEY", address);
             HttpClient Client = new HttpClient();
             var task = Client.GetAsync(url).ContinueWith((taskresponse) =>
             {

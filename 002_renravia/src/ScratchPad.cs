@@ -19,9 +19,9 @@ namespace renravia
         public static string vers = "init"; //是否啟用小框地圖
         public static string setMAP = "Map0";//是否啟用Map0()
         /// <summary>
-        /// The path ends with a backslash, so file names can be appended directly.
+        /// A file URI of the program folder ending with a slash, so file names can be appended directly.
         /// </summary>
-        public static string Directory = "File:\\" + System.Windows.Forms.Application.StartupPath + "\\"; //圖片路徑
+        public static string Directory = new Uri(System.Windows.Forms.Application.StartupPath + "\\").AbsoluteUri; //圖片路徑
         public static int MapType = 9;//對應gmap的位置
 
         /// <summary>

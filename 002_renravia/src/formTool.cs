@@ -11,7 +11,7 @@ namespace renravia
         public static frm_index frm_index;                // 首页
         public static frm_select frm_select;              // 车辆组树
         public static frm_moreCar frm_moreCar;           // 多车展示
-        public static frm_OneCar frm_OneCar;            // 单车展示
+        public static frm_OneCar_Child frm_OneCar;            // 单车展示
         public static frm_AllCar frm_AllCar;            // 全车展示
         public static frm_GPSList frm_GPSList;          // 车辆列表
         public static frm_track frm_track;              // 轨迹回放
@@ -28,7 +28,7 @@ namespace renravia
         public static frm_reportFence frm_reportFence;      // 围栏报警统计报告
         public static frm_Report_inspection frm_Report_Inspection; // 车辆巡检统计报告
         public static frm_Report_Driving frm_Report_Driving;       // 行驶报告
-        public static frm_Report_TongYingStay frm_Report_TongYingStay; // 停留统计报告
+        public static frm_Report_WelneTroStay frm_Report_WelneTroStay; // 停留统计报告
         public static frm_Settings frm_Settings;        // 系统设置
         public static frm_Message frm_Message;          // 消息中心 
         public static frm_MsgSpeeding frm_MsgSpeeding;  // 超速统计报表

@@ -1029,7 +1029,7 @@ namespace renravia
             //單車顯示
             if (formTool.frm_OneCar == null)
             {
-                formTool.frm_OneCar = new frm_OneCar();
+                formTool.frm_OneCar = new frm_OneCar_Child();
                 formTool.frm_OneCar.MdiParent = this;
             }
             else

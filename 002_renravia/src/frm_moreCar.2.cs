@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Linq;
 using System.Security.Permissions;
 using System.Windows.Forms;
-using renravia.Properties;
 using Microsoft.SqlServer.Server;
 using Microsoft.Win32;
 

@@ -2520,8 +2520,6 @@ namespace renravia
 
 		private global::System.Windows.Forms.Panel pnl_map_19;
 
-		private global::System.Windows.Forms.Panel panel37;
-
 		private global::System.Windows.Forms.Label label5;
 
 		private global::System.Windows.Forms.TextBox textBox1;

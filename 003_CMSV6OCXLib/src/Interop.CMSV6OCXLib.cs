@@ -799,8 +799,37 @@ namespace CMSV6OCXLib
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            Release();
             System.GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Unadvises every helper still connected and releases the connection point.
+        /// </summary>
+        ~_DCMSV6OCXEvents_EventProvider()
+        {
+            Release();
+        }
+
+        private void Release()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        foreach (_DCMSV6OCXEvents_SinkHelper helper in m_aEventSinkHelpers)
+                            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    }
+                }
+                catch (System.Exception)
+                {
+                }
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
         }
     }
 }

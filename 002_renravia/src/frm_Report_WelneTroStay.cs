@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace renravia
+{
+    public class frm_Report_WelneTroStay : Form
+    {
+    }
+}
