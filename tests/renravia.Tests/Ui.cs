@@ -1,0 +1,85 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace renravia.Tests
+{
+    /// <summary>
+    /// Runs test code on one UI thread with a message loop, as the program's forms expect, and
+    /// answers the modal message boxes the code shows.
+    /// </summary>
+    static class Ui
+    {
+        static Control host;
+
+        static Ui()
+        {
+            var ready = new ManualResetEvent(false);
+            Control created = null;
+            var thread = new Thread(() =>
+            {
+                created = new Control();
+                created.CreateControl();
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.WaitOne();
+            host = created;
+        }
+
+        public static T Run<T>(Func<T> work) => (T)host.Invoke(work);
+
+        public static void Run(Action work) => host.Invoke(work);
+
+        /// <summary>Runs the action on the UI thread and returns the texts of the message boxes it showed, each closed at once.</summary>
+        public static string[] Messages(Action work) => Run(() =>
+        {
+            var seen = new System.Collections.Generic.List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    seen.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                work();
+                Pump(300);
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            return seen.ToArray();
+        });
+
+        /// <summary>Lets the UI thread handle its messages (timers, paints) for a while.</summary>
+        public static void Pump(int milliseconds)
+        {
+            var until = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        public static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+
+        public static object Call(object owner, string name, params object[] args) =>
+            owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).Invoke(owner, args);
+    }
+}
