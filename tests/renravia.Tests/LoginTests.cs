@@ -1,3 +1,4 @@
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -5,27 +6,61 @@ namespace renravia.Tests
 {
     public class LoginTests
     {
-        /// <summary>The login window as Program.Main creates it, loaded (settings, version check).</summary>
-        static frm_login OpenLogin() => Ui.Run(() =>
+        static string[] Login(string user, string password, out frm_login login)
         {
-            formTool.frm_login = new frm_login();
-            formTool.frm_login.Show();
-            return formTool.frm_login;
-        });
+            frm_login form = null;
+            string[] shown = Ui.Messages(() =>
+            {
+                form = new frm_login();
+                form.Show();
+                form.textBox_user.Text = user;
+                form.textBox_password.Text = password;
+                Ui.Field<Button>(form, "btn_L_Login").PerformClick();
+            });
+            login = form;
+            return shown;
+        }
 
         [Fact]
         public void EmptyFieldShowsPromptAndOpensNothing()
         {
-            var login = OpenLogin();
-            string[] shown = Ui.Messages(() =>
-            {
-                login.textBox_user.Text = "demo";
-                login.textBox_password.Text = "";
-                Ui.Field<Button>(login, "btn_L_Login").PerformClick();
-            });
-            Assert.Equal(new[] { "請輸入帳號、密碼" }, shown);
-            Assert.Null(formTool.frm_index);
+            var before = formTool.frm_index;
+            Assert.Equal(new[] { "請輸入帳號、密碼" }, Login("demo", "", out var login));
+            Assert.Same(before, formTool.frm_index);
             Ui.Run(() => login.Dispose());
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefused()
+        {
+            var before = formTool.frm_index;
+            Assert.Equal(new[] { "登入帳號或密碼錯誤,請重新確認" }, Login("demo", "wrong", out var login));
+            Assert.Same(before, formTool.frm_index);
+            Ui.Run(() => login.Dispose());
+        }
+
+        [Fact]
+        public void GoodAccountOpensMainWindowAndIsRemembered()
+        {
+            var main = Session.Main();
+            Assert.Empty(Session.LoginMessages);
+            Assert.NotNull(main);
+            Assert.Equal("demo", ScratchPad.loginAdmin);
+            Assert.Equal("lorreren", ScratchPad.loginSystem);
+            Assert.Equal("1", ScratchPad.loginPermis_Video);
+            Assert.Equal("示範車隊", ScratchPad.loginName);
+            Assert.Contains(ScratchPad.Version + " (示範車隊)", Ui.Run(() => main.Text));
+            // 記憶帳密 is ticked by default: the next login window comes back filled.
+            Assert.True(File.Exists(Path.Combine(Application.StartupPath, "set", "Login_UserID.ini")));
+            string user = Ui.Run(() =>
+            {
+                var next = new frm_login();
+                next.Show();
+                string text = next.textBox_user.Text + "/" + next.textBox_password.Text;
+                next.Dispose();
+                return text;
+            });
+            Assert.Equal("demo/demo123", user);
         }
     }
 }

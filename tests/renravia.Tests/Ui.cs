@@ -83,3 +83,24 @@ namespace renravia.Tests
             owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).Invoke(owner, args);
     }
 }
+
+namespace renravia.Tests
+{
+    /// <summary>Changes the stand-in's sample data through SqlClient, with parameters.</summary>
+    static class Db
+    {
+        public static void Exec(string sql, params object[] values)
+        {
+            using (var conn = new System.Data.SqlClient.SqlConnection(ScratchPad.sqlconnect))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, conn))
+            {
+                for (int i = 0; i < values.Length; i++)
+                {
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                }
+                conn.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+    }
+}
