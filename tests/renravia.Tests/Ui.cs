@@ -39,8 +39,11 @@ namespace renravia.Tests
 
         public static void Run(Action work) => host.Invoke(work);
 
-        /// <summary>Runs the action on the UI thread and returns the texts of the message boxes it showed, each closed at once.</summary>
-        public static string[] Messages(Action work) => Run(() =>
+        /// <summary>
+        /// Runs the action on the UI thread and returns the texts of the message boxes it showed,
+        /// each closed at once; a save dialog it opens is answered with saveAs.
+        /// </summary>
+        public static string[] Messages(Action work, string saveAs = null) => Run(() =>
         {
             var seen = new System.Collections.Generic.List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -50,6 +53,11 @@ namespace renravia.Tests
                 {
                     seen.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
                     box.Close();
+                }
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToList())
+                {
+                    dialog.Controls.OfType<ComboBox>().ElementAt(1).Text = saveAs;
+                    dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
                 }
             };
             timer.Start();
