@@ -1,6 +1,6 @@
 // Shared by the map pages: one Google map; the forms send vehicles, landmarks and fences by script
 // and the page calls the form (webBrowserObj) back. The map script comes from the form's getMapKey.
-var map, infoWindow, showInfo = true, cars = [], landmarks = [], landmarkShapes = [], fencePaths = [], fenceShapes = [], pin;
+var map, infoWindow, showInfo = true, cars = [], landmarks = [], landmarkShapes = [], fencePath = [], fenceShapes = [], pin;
 
 function host() {
     if (window.chrome && chrome.webview) {
@@ -104,17 +104,14 @@ function getmap() {
     landmarks = [];
 }
 
-// addFence1(fence, lng, lat) adds one corner; addFence2 draws every fence.
-function addFence1(fence, lng, lat) {
-    (fencePaths[fence] = fencePaths[fence] || []).push(new google.maps.LatLng(Number(lat), Number(lng)));
+// addFence1(point, lng, lat) adds one corner of the fence being sent; addFence2 draws it.
+function addFence1(point, lng, lat) {
+    fencePath.push(new google.maps.LatLng(Number(lat), Number(lng)));
 }
 
 function addFence2() {
-    fenceShapes.forEach(function (s) { s.setMap(null); });
-    fenceShapes = fencePaths.filter(Boolean).map(function (path) {
-        return new google.maps.Polygon({ map: map, paths: path, strokeColor: "#FF0000", fillOpacity: 0.1 });
-    });
-    fencePaths = [];
+    fenceShapes.push(new google.maps.Polygon({ map: map, paths: fencePath, strokeColor: "#FF0000", fillOpacity: 0.1 }));
+    fencePath = [];
 }
 
 // textDate(type, name, lat, lng, remark, icon), UpMap and UpCoord: the landmark edited in frm_coord.

@@ -265,7 +265,7 @@ namespace renravia
                     }
                     // A new Bitmap is loaded from the images folder for each row on every refresh.
                     // The same image fills both image columns.
-                    Bitmap bmp = new Bitmap(Application.StartupPath + @"\images\" + abc + ".png");
+                    Bitmap bmp = new Bitmap(Path.Combine(Application.StartupPath, "images", abc + ".png"));
                     Image img = (Image)bmp;
                     string stemp = formTool.frm_index.mIMEIArray[i];
                     // When the two identifiers differ, the shown ID becomes "mIMEIs(mIMEIArray)".
