@@ -256,13 +256,13 @@ namespace renravia
                                 double Y1_Lat = double.Parse(sdr["latitude"].ToString());
                                 double Y1_Long = double.Parse(sdr["longitude"].ToString());
                                 bool ispass = false;
-                                // A point is dropped as soon as it lies within the limit of any
-                                // known site. CoordLat and CoordLong must have the same length and
-                                // order.
+                                // A point is dropped as soon as it lies within 500 m (soadi2 gives
+                                // kilometres) of any known site. CoordLat and CoordLong must have
+                                // the same length and order.
                                 for (int i = 0; i < formTool.frm_index.CoordLat.Count; i++)
                                 {
                                     double Y2_Lat = soadi2(Y1_Lat, Y1_Long, formTool.frm_index.CoordLat[i], formTool.frm_index.CoordLong[i]);
-                                    if (Y2_Lat < 500)
+                                    if (Y2_Lat < 0.5)
                                     {
                                         ispass = true;
                                         break;

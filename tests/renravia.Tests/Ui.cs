@@ -41,9 +41,10 @@ namespace renravia.Tests
 
         /// <summary>
         /// Runs the action on the UI thread and returns the texts of the message boxes it showed,
-        /// each closed at once; a save dialog it opens is answered with saveAs.
+        /// each closed at once (a Yes/No question answered Yes when yes is set); a save dialog it
+        /// opens is answered with saveAs.
         /// </summary>
-        public static string[] Messages(Action work, string saveAs = null) => Run(() =>
+        public static string[] Messages(Action work, string saveAs = null, bool yes = false) => Run(() =>
         {
             var seen = new System.Collections.Generic.List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -52,7 +53,15 @@ namespace renravia.Tests
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
                     seen.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                    box.Close();
+                    Button answer = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    if (yes && answer != null)
+                    {
+                        answer.PerformClick();
+                    }
+                    else
+                    {
+                        box.Close();
+                    }
                 }
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToList())
                 {
@@ -97,6 +106,20 @@ namespace renravia.Tests
     /// <summary>Changes the stand-in's sample data through SqlClient, with parameters.</summary>
     static class Db
     {
+        public static object Scalar(string sql, params object[] values)
+        {
+            using (var conn = new System.Data.SqlClient.SqlConnection(ScratchPad.sqlconnect))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, conn))
+            {
+                for (int i = 0; i < values.Length; i++)
+                {
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                }
+                conn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
         public static void Exec(string sql, params object[] values)
         {
             using (var conn = new System.Data.SqlClient.SqlConnection(ScratchPad.sqlconnect))

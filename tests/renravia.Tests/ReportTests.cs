@@ -1,0 +1,82 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Microsoft.Web.WebView2.WinForms;
+using Xunit;
+
+namespace renravia.Tests
+{
+    public class ReportTests
+    {
+        static frm_reportFence OpenFenceReport(DateTime start, DateTime end)
+        {
+            var main = Session.Main();
+            return Ui.Run(() =>
+            {
+                if (formTool.frm_reportFence == null) Ui.Call(main, "toolStripMenuItem圍籬_Click", null, EventArgs.Empty);
+                var report = formTool.frm_reportFence;
+                Ui.Field<ComboBox>(report, "cb_carNum").SelectedIndex = 1;
+                Ui.Field<DateTimePicker>(report, "dtp_Start").Value = start;
+                Ui.Field<DateTimePicker>(report, "dtp_End").Value = end;
+                return report;
+            });
+        }
+
+        [Fact]
+        public void LandmarkReportReadsTheTeamsLogAndExports()
+        {
+            var report = OpenFenceReport(new DateTime(2026, 12, 1), new DateTime(2026, 12, 2));
+            var search = Ui.Field<Button>(report, "button_Sel");
+            Assert.Equal(new[] { "查詢完畢" }, Ui.Messages(() => { search.PerformClick(); Ui.Pump(4000); }));
+            var grid = Ui.Field<DataGridView>(report, "dgv_fence");
+            var rows = Ui.Run(() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value + " " + r.Cells[3].Value + " " + r.Cells[6].Value).ToArray());
+            Assert.Equal(new[] { "2026/12/01 00:00:00 熄火 台北車站", "2026/12/01 06:00:00 怠速 台北車站", "2026/12/01 12:00:00 超速 台北101",
+                "2026/12/02 00:00:00 熄火 台北車站" }, rows);
+            Assert.Equal("102公尺", Ui.Run(() => grid.Rows[1].Cells[10].Value));
+
+            Ui.Run(() =>
+            {
+                grid.CurrentCell = grid.Rows[2].Cells[1];
+                Ui.Call(report, "dgv_fence_CellClick", grid, new DataGridViewCellEventArgs(1, 2));
+            });
+            string log = Ui.Field<WebView2>(report, "webView21").Log;
+            Assert.Contains("script AddData(\"25.0341,121.5646\"", log);
+            Assert.Contains("\"台北101\"", log.Substring(log.LastIndexOf("CoordDate")));
+
+            string file = Path.Combine(Path.GetTempPath(), "renravia-fence.xls");
+            File.Delete(file);
+            Assert.Equal(new[] { "保存成功" }, Ui.Messages(() => Ui.Field<Button>(report, "button_ToExcel").PerformClick(), file));
+            string[] lines = File.ReadAllLines(file, Encoding.Unicode);
+            Assert.Equal(5, lines.Length);
+            Assert.Contains("\t2026/12/01 12:00:00\t超速\t", lines[3]);
+        }
+
+        [Fact]
+        public void LandmarkReportRefusesAWeekOrMore()
+        {
+            var report = OpenFenceReport(new DateTime(2026, 12, 1), new DateTime(2026, 12, 8));
+            Assert.Equal(new[] { "查詢時間請勿超過一週" }, Ui.Messages(() => Ui.Field<Button>(report, "button_Sel").PerformClick()));
+        }
+
+        [Fact]
+        public void ClockInReportDefaultsToTodayAndExportsItsColumns()
+        {
+            var main = Session.Main();
+            var report = Ui.Run(() =>
+            {
+                Ui.Call(main, "ToolStripMenuItem11_Click", null, EventArgs.Empty);
+                return formTool.frm_reportDa;
+            });
+            Assert.Equal(DateTime.Today, Ui.Run(() => Ui.Field<DateTimePicker>(report, "dtp_Start").Value));
+            Assert.Equal(DateTime.Today.AddDays(1).AddSeconds(-1), Ui.Run(() => Ui.Field<DateTimePicker>(report, "dtp_End").Value));
+            string file = Path.Combine(Path.GetTempPath(), "renravia-clock.xls");
+            File.Delete(file);
+            Assert.Equal(new[] { "保存成功" }, Ui.Messages(() => Ui.Field<Button>(report, "button_ToExcel").PerformClick(), file));
+            var grid = Ui.Field<DataGridView>(report, "dgv_inspection");
+            string header = string.Join("\t", Ui.Run(() => grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToArray())) + "\t";
+            Assert.Equal(new[] { header }, File.ReadAllLines(file, Encoding.Unicode));
+        }
+    }
+}
