@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using AxCMSV6OCXLib;
 
@@ -12,10 +13,23 @@ namespace renravia
 
         public frm_CMS_VideoBack()
         {
-            axCMSV6OCX1.Dock = DockStyle.Fill;
-            Controls.Add(axCMSV6OCX1);
             Text = "影像回放";
+            Load += frm_CMS_VideoBack_Load;
             FormClosed += (s, e) => { formTool.frm_CMS_VideoBack = null; Dispose(); };
+        }
+
+        private void frm_CMS_VideoBack_Load(object sender, EventArgs e)
+        {
+            axCMSV6OCX1.Dock = DockStyle.Fill;
+            try
+            {
+                Controls.Add(axCMSV6OCX1);
+            }
+            catch (NotSupportedException)
+            {
+                // No ActiveX hosting on this system (Mono): the window opens without the control.
+                Controls.Remove(axCMSV6OCX1);
+            }
         }
 
         public void stopV()

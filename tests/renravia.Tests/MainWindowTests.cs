@@ -79,6 +79,7 @@ namespace renravia.Tests
             {
                 Db.Exec("update Web_ALLGPS set CurrentState = @p0 where IMEI = @p1", "停車", "860000000000005");
                 Ui.Run(() => main.toolStripMenuItem2.PerformClick());
+                Ui.Run(() => main.selCarNum());
                 ScratchPad.upTime = upTime;
             }
         }

@@ -148,6 +148,7 @@ namespace renravia.Tests
             {
                 Db.Exec("update Web_ALLGPS set CurrentState = @p0 where IMEI = @p1", "停車", "860000000000005");
                 ScratchPad.upTime = upTime;
+                Ui.Run(() => main.selCarNum());
             }
         }
     }
