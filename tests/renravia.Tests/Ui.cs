@@ -103,24 +103,14 @@ namespace renravia.Tests
 
 namespace renravia.Tests
 {
-    /// <summary>Changes the stand-in's sample data through SqlClient, with parameters.</summary>
+    /// <summary>Reads and changes the stand-in's sample data through SqlClient, with parameters.</summary>
     static class Db
     {
-        public static object Scalar(string sql, params object[] values)
-        {
-            using (var conn = new System.Data.SqlClient.SqlConnection(ScratchPad.sqlconnect))
-            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, conn))
-            {
-                for (int i = 0; i < values.Length; i++)
-                {
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                }
-                conn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
+        public static object Scalar(string sql, params object[] values) => Run(sql, values, cmd => cmd.ExecuteScalar());
 
-        public static void Exec(string sql, params object[] values)
+        public static void Exec(string sql, params object[] values) => Run(sql, values, cmd => cmd.ExecuteNonQuery());
+
+        static object Run(string sql, object[] values, Func<System.Data.SqlClient.SqlCommand, object> work)
         {
             using (var conn = new System.Data.SqlClient.SqlConnection(ScratchPad.sqlconnect))
             using (var cmd = new System.Data.SqlClient.SqlCommand(sql, conn))
@@ -130,7 +120,7 @@ namespace renravia.Tests
                     cmd.Parameters.AddWithValue("@p" + i, values[i]);
                 }
                 conn.Open();
-                cmd.ExecuteNonQuery();
+                return work(cmd);
             }
         }
     }
