@@ -2093,7 +2093,7 @@ namespace renravia
 			this.timer_rotate.Tick += new global::System.EventHandler(this.timer_rotate_Tick);
 			base.AutoScaleDimensions = new global::System.Drawing.SizeF(6f, 12f);
 			base.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Font;
-			this.AutoSize = true;
+			this.AutoSize = false;
 			this.ClientSize = new global::System.Drawing.Size(1584, 765);
 			base.ControlBox = false;
 			base.Controls.Add(this.Pnl_MoreCar_);
