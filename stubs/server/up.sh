@@ -9,7 +9,7 @@ if ! port_open 1433; then
   for _ in $(seq 100); do port_open 1433 && port_open 5080 && break; sleep 0.2; done
 fi
 if [ -z "${DISPLAY:-}" ]; then
-  Xvfb :77 -screen 0 1280x1024x24 > .run/xvfb.log 2>&1 &
+  Xvfb :77 -screen 0 1920x1080x24 > .run/xvfb.log 2>&1 &
   STARTED_PIDS="$STARTED_PIDS $!"
   export DISPLAY=:77
   sleep 1

@@ -47,7 +47,7 @@ namespace renravia.Tests
         }
 
         [Fact]
-        public void GroupFillsPanesWithThatGroupsVehicles()
+        public void GroupFillsPanesWithThatGroupsVehiclesAndPagesRotate()
         {
             Session.Main();
             var more = formTool.frm_moreCar;
@@ -61,6 +61,18 @@ namespace renravia.Tests
                 Assert.Equal(2, more.MaxPage);
                 Assert.Equal("1 / 2", Ui.Field<TextBox>(more, "txt_P_page").Text);
                 Assert.EndsWith("ABC-1004", Ui.Field<ComboBox>(more, "cb_list_car1").Text);
+                Handle(more, "timer_rotate_Tick", null);
+                Assert.Equal(2, more.Page);
+                Handle(more, "timer_rotate_Tick", null);
+                Assert.Equal(1, more.Page);
+                ScratchPad.revolve = true;
+                more.upRotate();
+                ScratchPad.revolve = false;
+                var rotate = Ui.Field<Timer>(more, "timer_rotate");
+                Assert.True(rotate.Enabled);
+                Assert.Equal(ScratchPad.revolveTime * 1000, rotate.Interval);
+                more.upRotate();
+                Assert.False(rotate.Enabled);
                 Handle(more, "btn_P_next_Click", null);
                 Assert.Equal(2, more.Page);
                 Handle(more, "btn_P_next_Click", null);
