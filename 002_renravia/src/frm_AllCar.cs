@@ -733,8 +733,8 @@ namespace renravia
 
         private void frm_AllCar_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // This clears the shared reference held in formTool.frm_moreCar before disposing.
-            formTool.frm_moreCar = null;
+            // This clears the shared reference held in formTool.frm_AllCar before disposing.
+            formTool.frm_AllCar = null;
             base.Dispose();
         }
 

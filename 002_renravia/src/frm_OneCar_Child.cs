@@ -760,7 +760,9 @@ namespace renravia
         //關閉本視窗
         private void frm_moreCar_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Dispose runs inside FormClosing, before the close has finished.
+            // Dispose runs inside FormClosing, before the close has finished. As the single-car MDI
+            // child (formTool.frm_OneCar), the shared reference is cleared too.
+            if (formTool.frm_OneCar == this) formTool.frm_OneCar = null;
             Dispose();
         }
     }

@@ -163,5 +163,30 @@ namespace renravia.Tests
                 Ui.Run(() => main.selCarNum());
             }
         }
+
+        [Fact]
+        public void ClosedAllCarAndOneCarViewsReopenAndKeepTheMultiMap()
+        {
+            var main = Session.Main();
+            Ui.Run(() =>
+            {
+                var more = formTool.frm_moreCar;
+                foreach (var item in new[] { "toolStripMenuItem_AllCar", "toolStripMenuItem_OneCar" })
+                {
+                    var menu = Ui.Field<ToolStripMenuItem>(main, item);
+                    menu.PerformClick();
+                    Ui.Pump(300);
+                    Form view = item.EndsWith("AllCar") ? (Form)formTool.frm_AllCar : formTool.frm_OneCar;
+                    view.Close();
+                    Ui.Pump(300);
+                    menu.PerformClick();
+                    Ui.Pump(300);
+                    Form reopened = item.EndsWith("AllCar") ? (Form)formTool.frm_AllCar : formTool.frm_OneCar;
+                    Assert.NotSame(view, reopened);
+                    Assert.True(reopened.Visible);
+                }
+                Assert.Same(more, formTool.frm_moreCar);
+            });
+        }
     }
 }
