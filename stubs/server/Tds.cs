@@ -211,66 +211,42 @@ sealed class TdsServer
         return Execute(db, (string)values[0].Item2, values.Skip(2).ToList(), true);
     }
 
+    /// <summary>
+    /// A parameter value: the program binds every value as a string (AddWithValue), which SqlClient
+    /// sends as NVARCHAR, as NVARCHAR(max) (PLP chunks) when long, or as VARCHAR.
+    /// </summary>
     static object ReadValue(byte[] m, ref int p)
     {
         byte type = m[p++];
-        switch (type)
+        if (type != 0xE7 && type != 0xA7 && type != 0xEF && type != 0xAF)
+            throw new NotSupportedException("parameter type 0x" + type.ToString("X2"));
+        int max = BitConverter.ToUInt16(m, p);
+        p += 2 + 5;
+        byte[] bytes;
+        if (max == 0xFFFF)
         {
-            case 0xE7: case 0xA7: case 0xEF: case 0xAF:
+            ulong total = BitConverter.ToUInt64(m, p);
+            p += 8;
+            if (total == ulong.MaxValue) return null;
+            var buf = new MemoryStream();
+            for (int chunk; (chunk = BitConverter.ToInt32(m, p)) != 0; p += chunk)
             {
-                int max = BitConverter.ToUInt16(m, p);
-                p += 2 + 5;
-                bool unicode = type == 0xE7 || type == 0xEF;
-                byte[] bytes;
-                if (max == 0xFFFF)
-                {
-                    ulong total = BitConverter.ToUInt64(m, p);
-                    p += 8;
-                    if (total == ulong.MaxValue) return null;
-                    var buf = new MemoryStream();
-                    for (int chunk; (chunk = BitConverter.ToInt32(m, p)) != 0; p += chunk)
-                    {
-                        p += 4;
-                        buf.Write(m, p, chunk);
-                    }
-                    p += 4;
-                    bytes = buf.ToArray();
-                }
-                else
-                {
-                    int length = BitConverter.ToUInt16(m, p);
-                    p += 2;
-                    if (length == 0xFFFF) return null;
-                    bytes = m[p..(p + length)];
-                    p += length;
-                }
-                return unicode ? Encoding.Unicode.GetString(bytes) : Encoding.Latin1.GetString(bytes);
+                p += 4;
+                buf.Write(m, p, chunk);
             }
-            case 0x26: case 0x6D: case 0x68: case 0x6F:
-            {
-                int length = m[p + 1];
-                p += 2;
-                if (length == 0) return null;
-                p += length;
-                return Fixed(type, m, p - length, length);
-            }
-            case 0x30: return Fixed(0x26, m, (p += 1) - 1, 1);
-            case 0x34: return Fixed(0x26, m, (p += 2) - 2, 2);
-            case 0x38: return Fixed(0x26, m, (p += 4) - 4, 4);
-            case 0x7F: return Fixed(0x26, m, (p += 8) - 8, 8);
-            case 0x3E: return Fixed(0x6D, m, (p += 8) - 8, 8);
-            case 0x32: return Fixed(0x68, m, (p += 1) - 1, 1);
-            default: throw new NotSupportedException("parameter type 0x" + type.ToString("X2"));
+            p += 4;
+            bytes = buf.ToArray();
         }
+        else
+        {
+            int length = BitConverter.ToUInt16(m, p);
+            p += 2;
+            if (length == 0xFFFF) return null;
+            bytes = m[p..(p + length)];
+            p += length;
+        }
+        return type == 0xE7 || type == 0xEF ? Encoding.Unicode.GetString(bytes) : Encoding.Latin1.GetString(bytes);
     }
-
-    static object Fixed(byte type, byte[] m, int p, int length) => type switch
-    {
-        0x26 => length switch { 1 => m[p], 2 => BitConverter.ToInt16(m, p), 4 => BitConverter.ToInt32(m, p), _ => (object)BitConverter.ToInt64(m, p) },
-        0x6D => length == 4 ? BitConverter.ToSingle(m, p) : BitConverter.ToDouble(m, p),
-        0x68 => m[p] != 0 ? 1 : 0,
-        _ => new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(m, p)).AddSeconds(BitConverter.ToUInt32(m, p + 4) / 300.0).ToString("yyyy/MM/dd HH:mm:ss"),
-    };
 
     byte[] Execute(string db, string sql, List<(string, object)> parameters, bool rpc)
     {
