@@ -4,5 +4,9 @@ namespace renravia
 {
     public class frm_Fence : Form
     {
+        public frm_Fence()
+        {
+            FormClosed += (s, e) => { formTool.frm_Fence = null; Dispose(); };
+        }
     }
 }

@@ -4,5 +4,9 @@ namespace renravia
 {
     public class frm_Report_noUp : Form
     {
+        public frm_Report_noUp()
+        {
+            FormClosed += (s, e) => { formTool.frm_Report_noUp = null; Dispose(); };
+        }
     }
 }

@@ -242,6 +242,7 @@ namespace renravia
             Name = "frm_reportDa";
             Text = "打卡紀錄";
             Load += Frm_reportDa_Load;
+            FormClosing += Frm_reportDa_FormClosing;
             panel_top2.ResumeLayout(false);
             panel_top2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)dgv_inspection).EndInit();

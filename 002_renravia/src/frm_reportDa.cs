@@ -21,6 +21,12 @@ namespace renravia
             dtp_End.Text   = DateTime.Now.ToString("yyyy/MM/dd 23:59:59");
         }
 
+        private void Frm_reportDa_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            formTool.frm_reportDa = null;
+            Dispose();
+        }
+
         #endregion
 
         #region 按鈕事件

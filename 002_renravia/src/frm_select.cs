@@ -4,5 +4,9 @@ namespace renravia
 {
     public class frm_select : Form
     {
+        public frm_select()
+        {
+            FormClosed += (s, e) => { formTool.frm_select = null; Dispose(); };
+        }
     }
 }

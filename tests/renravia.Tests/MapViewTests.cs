@@ -165,23 +165,25 @@ namespace renravia.Tests
         }
 
         [Fact]
-        public void ClosedAllCarAndOneCarViewsReopenAndKeepTheMultiMap()
+        public void ClosedWindowsReopenAndKeepTheMultiMap()
         {
             var main = Session.Main();
             Ui.Run(() =>
             {
                 var more = formTool.frm_moreCar;
-                foreach (var item in new[] { "toolStripMenuItem_AllCar", "toolStripMenuItem_OneCar" })
+                Func<string, Form> shown = item => item.EndsWith("AllCar") ? formTool.frm_AllCar
+                    : item.EndsWith("OneCar") ? (Form)formTool.frm_OneCar : formTool.frm_track;
+                foreach (var item in new[] { "toolStripMenuItem_AllCar", "toolStripMenuItem_OneCar", "航跡查詢ToolStripMenuItem" })
                 {
                     var menu = Ui.Field<ToolStripMenuItem>(main, item);
                     menu.PerformClick();
                     Ui.Pump(300);
-                    Form view = item.EndsWith("AllCar") ? (Form)formTool.frm_AllCar : formTool.frm_OneCar;
+                    Form view = shown(item);
                     view.Close();
                     Ui.Pump(300);
                     menu.PerformClick();
                     Ui.Pump(300);
-                    Form reopened = item.EndsWith("AllCar") ? (Form)formTool.frm_AllCar : formTool.frm_OneCar;
+                    Form reopened = shown(item);
                     Assert.NotSame(view, reopened);
                     Assert.True(reopened.Visible);
                 }
