@@ -6,7 +6,7 @@ dotnet build renravia.sln -c Release -nologo -v q || exit 1
 . stubs/server/up.sh
 trap '[ -n "$STARTED_PIDS" ] && kill $STARTED_PIDS 2>/dev/null' EXIT
 out=tests/renravia.Tests/bin/Release/net48
-rm -f "$out/set/Login_UserID.ini" "$out/set/restart.ini"
+rm -f "$out/set/Login_UserID.ini" "$out/set/restart.ini" .run/tests.xml
 ( cd "$out" && MONO_IOMAP=all mono xunit.console.exe renravia.Tests.dll -noshadow -xml "$PWD/../../../../../.run/tests.xml" )
 status=$?
 python3 - <<'PY' || status=1

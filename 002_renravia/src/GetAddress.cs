@@ -62,18 +62,20 @@ namespace renravia
         static public String addresstolat(string address)
         {
             string url = string.Format(ConfigurationManager.AppSettings["Geocoder"] + "?sensor=false&address={0}&language=zh-TW&key=YOUR_API_KEY", address);
-            HttpClient Client = new HttpClient();
-            var task = Client.GetAsync(url).ContinueWith((taskresponse) =>
+            using (HttpClient Client = new HttpClient())
             {
-                var response = taskresponse.Result;
-                var jsonString = response.Content.ReadAsStringAsync();
-                jsonString.Wait();
-                Rootobject rss = JsonConvert.DeserializeObject<renravia.GetAddress.Rootobject>(jsonString.Result);
-                // Only the first result is used.
-                return rss.results[0].geometry.location.lng+","+ rss.results[0].geometry.location.lat;
-            });
-            task.Wait();
-            return task.Result;
+                var task = Client.GetAsync(url).ContinueWith((taskresponse) =>
+                {
+                    var response = taskresponse.Result;
+                    var jsonString = response.Content.ReadAsStringAsync();
+                    jsonString.Wait();
+                    Rootobject rss = JsonConvert.DeserializeObject<renravia.GetAddress.Rootobject>(jsonString.Result);
+                    // Only the first result is used.
+                    return rss.results[0].geometry.location.lng+","+ rss.results[0].geometry.location.lat;
+                });
+                task.Wait();
+                return task.Result;
+            }
         }
 
         /// <summary>

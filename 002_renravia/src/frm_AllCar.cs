@@ -193,6 +193,8 @@ namespace renravia
         {
             try
             {
+                // The previous refresh's row images are released before their rows go.
+                foreach (DataGridViewRow row in dgvALL.Rows) { (row.Cells[1].Value as Image)?.Dispose(); }
                 dgvALL.Rows.Clear();
                 bool bfirst = false;
                 // When the vehicle list has grown, the status cache is refilled without logging
@@ -263,8 +265,8 @@ namespace renravia
 
                         }
                     }
-                    // A new Bitmap is loaded from the images folder for each row on every refresh.
-                    // The same image fills both image columns.
+                    // A new Bitmap is loaded from the images folder for each row on every refresh,
+                    // and released on the next. The same image fills both image columns.
                     Bitmap bmp = new Bitmap(Path.Combine(Application.StartupPath, "images", abc + ".png"));
                     Image img = (Image)bmp;
                     string stemp = formTool.frm_index.mIMEIArray[i];
@@ -334,6 +336,9 @@ namespace renravia
                 // same i, so upList must have filled the grid first.
                 for (int i = 0; i < dgvALL.Rows.Count; i++)
                 {
+                    // An unknown status or direction leaves the icon code at "0", not at the
+                    // previous vehicle's code.
+                    w = "0";
                     d = Direct(formTool.frm_index.mDir[i]);
                     if (formTool.frm_index.mCond[i].Length > 2)
                     {
@@ -845,8 +850,9 @@ namespace renravia
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                savelog(ex.ToString());
             }
         }
 
@@ -859,7 +865,8 @@ namespace renravia
         }
         private void dgvALL_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right)
+            // The header row (index -1) has no vehicle, so it gets no menu.
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
             {
                 selRightDown = e.RowIndex;
                 int x = this.Height - dgvALL.Height;
@@ -895,7 +902,7 @@ namespace renravia
             // are cut off. For example, "\"k1\"" becomes k1. A response shorter than 2 characters
             // throws.
             ret = ret.Substring(1, ret.Length-2);
-            ret = "http://maps.google.com/maps/api/js?key=" + ret;
+            ret = "https://maps.google.com/maps/api/js?key=" + ret;
             return ret;
         }
         private void dgvALL_MouseDown(object sender, MouseEventArgs e)

@@ -52,14 +52,17 @@ namespace renravia
                             if (((DateTime)dr5[4]).Year != 1900)
                             {
                                 // The value named days holds whole calendar months since the
-                                // inspection date, from two-digit years and month numbers only;
-                                // day of month is handled by dayDiff. For example, now 2024/03/10
-                                // and date 2019/07/20 gives year 5, days 3-7 = -4, then -4 + 60 =
-                                // 56 months, and dayDiff 20-10 = 10.
-                                int year = int.Parse(DateTime.Now.ToString("yy")) - int.Parse(DateTime.Parse(dr5[4].ToString()).ToString("yy"));
+                                // inspection date, from years and month numbers only; day of
+                                // month is handled by dayDiff. For example, now 2024/03/10 and
+                                // date 2019/07/20 gives year 5, days 3-7 = -4, then -4 + 60 = 56
+                                // months, and dayDiff 20-10 = 10.
+                                int year = int.Parse(DateTime.Now.ToString("yyyy")) - int.Parse(DateTime.Parse(dr5[4].ToString()).ToString("yyyy"));
                                 int days = int.Parse(DateTime.Now.ToString("MM")) - int.Parse(DateTime.Parse(dr5[4].ToString()).ToString("MM"));
                                 int dayDiff = ((DateTime)dr5[4]).Day - DateTime.Now.Day;
                                 days = days + year * 12;
+                                // The due date of a check every n months: this month when the
+                                // count is a whole number of periods, else next month.
+                                Func<int, string> due = n => ((DateTime)dr5[4]).AddMonths(days % n == 0 ? days : days + 1).ToString("yyyy/MM/dd");
                                 string car = dr5[3].ToString();
                                 // With no plate number the IMEI is shown, so the row still
                                 // identifies the vehicle.
@@ -83,16 +86,18 @@ namespace renravia
                                             // -3 it no longer does.
                                             if ((days % 6 == 0 && dayDiff >= 0) || (days % 6 == 5 && dayDiff <= 0))
                                             {
-                                                // A January anniversary seen from any other month
-                                                // can only be next January, so the due date is built
-                                                // with next year's number. Every other month keeps
-                                                // the current year.
+                                                // The due month is the anniversary month plus a
+                                                // whole number of periods, so both branches take
+                                                // the date from due. In the yearly checks below, a
+                                                // January anniversary seen from any other month can
+                                                // only be next January, so the due date is built
+                                                // with next year's number.
                                                 if (((DateTime)dr5[4]).Month == 1 && DateTime.Now.Month != 1)
                                                 {
-                                                    this.dataGridView_inspection.Rows.Add(i++, "驗車(半年驗)", car, dr5[5].ToString(), ((DateTime)dr5[4]).ToString("yyyy/MM/dd"), DateTime.Now.AddYears(1).ToString("yyyy/") + ((DateTime)dr5[4]).ToString("MM/dd"));
+                                                    this.dataGridView_inspection.Rows.Add(i++, "驗車(半年驗)", car, dr5[5].ToString(), ((DateTime)dr5[4]).ToString("yyyy/MM/dd"), due(6));
                                                 }
                                                 else
-                                                    this.dataGridView_inspection.Rows.Add(i++, "驗車(半年驗)", car, dr5[5].ToString(), ((DateTime)dr5[4]).ToString("yyyy/MM/dd"), DateTime.Now.ToString("yyyy/") + ((DateTime)dr5[4]).ToString("MM/dd"));
+                                                    this.dataGridView_inspection.Rows.Add(i++, "驗車(半年驗)", car, dr5[5].ToString(), ((DateTime)dr5[4]).ToString("yyyy/MM/dd"), due(6));
                                             }
                                         }
                                         else if (days > 60) {
@@ -117,10 +122,10 @@ namespace renravia
                                             {
                                                 if (((DateTime)dr5[4]).Month == 1 && DateTime.Now.Month != 1)
                                                 {
-                                                    this.dataGridView_inspection.Rows.Add(i++, "驗車(年驗3次)", car, dr5[5].ToString(), ((DateTime)dr5[4]).ToString("yyyy/MM/dd"), DateTime.Now.AddYears(1).ToString("yyyy/") + ((DateTime)dr5[4]).ToString("MM/dd"));
+                                                    this.dataGridView_inspection.Rows.Add(i++, "驗車(年驗3次)", car, dr5[5].ToString(), ((DateTime)dr5[4]).ToString("yyyy/MM/dd"), due(4));
                                                 }
                                                 else
-                                                    this.dataGridView_inspection.Rows.Add(i++, "驗車(年驗3次)", car, dr5[5].ToString(), ((DateTime)dr5[4]).ToString("yyyy/MM/dd"), DateTime.Now.ToString("yyyy/") + ((DateTime)dr5[4]).ToString("MM/dd"));
+                                                    this.dataGridView_inspection.Rows.Add(i++, "驗車(年驗3次)", car, dr5[5].ToString(), ((DateTime)dr5[4]).ToString("yyyy/MM/dd"), due(4));
                                             }
                                         }
                                         else if (days > 60)
@@ -145,10 +150,10 @@ namespace renravia
                                             {
                                                 if (((DateTime)dr5[4]).Month == 1 && DateTime.Now.Month != 1)
                                                 {
-                                                    this.dataGridView_inspection.Rows.Add(i++, "驗車(半年驗)", car, dr5[5].ToString(), ((DateTime)dr5[4]).ToString("yyyy/MM/dd"), DateTime.Now.AddYears(1).ToString("yyyy/") + ((DateTime)dr5[4]).ToString("MM/dd"));
+                                                    this.dataGridView_inspection.Rows.Add(i++, "驗車(半年驗)", car, dr5[5].ToString(), ((DateTime)dr5[4]).ToString("yyyy/MM/dd"), due(6));
                                                 }
                                                 else
-                                                    this.dataGridView_inspection.Rows.Add(i++, "驗車(半年驗)", car, dr5[5].ToString(), ((DateTime)dr5[4]).ToString("yyyy/MM/dd"), DateTime.Now.ToString("yyyy/") + ((DateTime)dr5[4]).ToString("MM/dd"));
+                                                    this.dataGridView_inspection.Rows.Add(i++, "驗車(半年驗)", car, dr5[5].ToString(), ((DateTime)dr5[4]).ToString("yyyy/MM/dd"), due(6));
                                             }
                                         }
                                         else if (days > 36)
@@ -186,10 +191,10 @@ namespace renravia
                                             {
                                                 if (((DateTime)dr5[4]).Month == 1 && DateTime.Now.Month != 1)
                                                 {
-                                                    this.dataGridView_inspection.Rows.Add(i++, "驗車(半年驗)", car, dr5[5].ToString(), ((DateTime)dr5[4]).ToString("yyyy/MM/dd"), DateTime.Now.AddYears(1).ToString("yyyy/") + ((DateTime)dr5[4]).ToString("MM/dd"));
+                                                    this.dataGridView_inspection.Rows.Add(i++, "驗車(半年驗)", car, dr5[5].ToString(), ((DateTime)dr5[4]).ToString("yyyy/MM/dd"), due(6));
                                                 }
                                                 else 
-                                                    this.dataGridView_inspection.Rows.Add(i++, "驗車(半年驗)", car, dr5[5].ToString(), ((DateTime)dr5[4]).ToString("yyyy/MM/dd"), DateTime.Now.ToString("yyyy/") + ((DateTime)dr5[4]).ToString("MM/dd"));
+                                                    this.dataGridView_inspection.Rows.Add(i++, "驗車(半年驗)", car, dr5[5].ToString(), ((DateTime)dr5[4]).ToString("yyyy/MM/dd"), due(6));
                                             }
                                         }
                                         break;
@@ -286,11 +291,11 @@ namespace renravia
                                 rowstr = m_DataView.Rows[i].Cells[j].Value.ToString();
                                 // Line breaks and tabs inside a value would split the row or shift
                                 // the columns, so they are turned into spaces.
-                                if (rowstr.IndexOf("\r\n") > 0)
+                                if (rowstr.IndexOf("\r\n") >= 0)
                                 {
                                     rowstr = rowstr.Replace("\r\n", " ");
                                 }
-                                if (rowstr.IndexOf("\t") > 0)
+                                if (rowstr.IndexOf("\t") >= 0)
                                 {
                                     rowstr = rowstr.Replace("\t", " ");
                                 }

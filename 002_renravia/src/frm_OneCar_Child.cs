@@ -157,7 +157,7 @@ namespace renravia
             result = result.Substring(1, result.Length-2);
             // The stripped value is appended as the key query parameter of the Maps JavaScript
             // loader URL returned to the page script.
-            result = "http://maps.google.com/maps/api/js?key=" + result;
+            result = "https://maps.google.com/maps/api/js?key=" + result;
             return result;
         }
         //MAP 初始設定
@@ -598,8 +598,8 @@ namespace renravia
                 // setzoom must parse as an integer; zoom is one level less, e.g. "16" gives "15".
                 string zoom = (int.Parse(setzoom) - 1).ToString();
                 // Stepping the zoom out one level and back forces the map to redraw at the set
-                // level; this is skipped while frmNewOpen is true, and it is set to true right
-                // after.
+                // level; this is skipped on the first update after opening, which clears
+                // frmNewOpen.
                 if (frmNewOpen == false)
                 {
                     webView21.ExecuteScriptAsync("setZoom(" + zoom + ")");
@@ -607,7 +607,7 @@ namespace renravia
                     webView21.ExecuteScriptAsync("setZoom(" + setzoom + ")");
                     System.Threading.Thread.Sleep(1);
                 }
-                frmNewOpen = true;
+                frmNewOpen = false;
 
                 lbl_map_t[Num].Text = "更新:" + formTool.frm_index.mdate[EMNum] + "  " + formTool.frm_index.mAddress[EMNum];
                 string Area = formTool.frm_index.mAddress[EMNum];

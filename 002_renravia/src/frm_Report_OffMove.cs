@@ -73,10 +73,13 @@ namespace renravia
             // The page can call back into this form only because the class is marked ComVisible.
             wb_offMove.ObjectForScripting = this;
 
-            // The DOM is read straight after Navigate. The document handle is kept in static
+            // The DOM is read once the page has loaded. The document handle is kept in static
             // fields, which are shared by every instance of this form.
-            currentDoc1 = (mshtml.IHTMLDocument2)wb_offMove.Document.DomDocument;
-            win1 = currentDoc1.parentWindow;
+            wb_offMove.DocumentCompleted += (s, ev) =>
+            {
+                currentDoc1 = (mshtml.IHTMLDocument2)wb_offMove.Document.DomDocument;
+                win1 = currentDoc1.parentWindow;
+            };
 
             UpdateEM();//更新EM
 
@@ -108,7 +111,7 @@ namespace renravia
             // characters, the quotes, are cut off. For example, "\"abc\"" becomes abc. A body
             // shorter than two characters makes Substring throw.
             result = result.Substring(1, result.Length - 2);
-            result = "http://maps.google.com/maps/api/js?key=" + result;
+            result = "https://maps.google.com/maps/api/js?key=" + result;
             return result;
         }
 
@@ -122,13 +125,14 @@ namespace renravia
             for (int i = 0; i < formTool.frm_index.mIMEIs.Count; i++)
             {
                 cb_carNum.Items.Add(formTool.frm_index.mIMEIs[i]);
-                // Tracks the longest IMEI so the drop-down can be made wide enough for it. With an
-                // empty list, Items[0] below throws.
+                // Tracks the longest IMEI so the drop-down can be made wide enough for it.
                 if (formTool.frm_index.mIMEIs[i].Length > formTool.frm_index.mIMEIs[maxText].Length)
                 {
                     maxText = i;
                 }
             }
+            // With an empty list there is no item to measure.
+            if (cb_carNum.Items.Count == 0) return;
             string text = (string)cb_carNum.Items[maxText];
             // The extra "00" adds about two characters of padding to the measured width.
             int width = TextRenderer.MeasureText(text + "00", cb_carNum.Font).Width;
@@ -235,55 +239,58 @@ namespace renravia
                     {
                         conn.Open();
                     }
-                    string tmp = dtp_Start.Value.ToString("yyyyMM");
-                    // The log table is picked by the month of the start time only, and named
-                    // Log_{team}_{yyyyMM}_{imei}.
-                    string tmp1 = "Log_" + V + "_" + tmp + "_" + formTool.frm_index.mIMEIArray[cb_carNum.SelectedIndex];
                     int ii = 0;
-                    // Doubling "]" keeps the whole name inside one bracketed identifier. The table
-                    // name cannot be passed as a parameter, but the times are.
-                    string myStr = "select * from [" + tmp1.Replace("]", "]]") + "] where time >=@T1 and time <=@T2 and ACC='0' order by time";
-                    using (SqlCommand cmd = new SqlCommand(myStr, conn))
+                    // The log tables are one a month, named Log_{team}_{yyyyMM}_{imei}, so each
+                    // month from the start time's to the end time's is read in turn.
+                    for (DateTime month = dtp_Start.Value.Date.AddDays(1 - dtp_Start.Value.Day); month <= dtp_End.Value; month = month.AddMonths(1))
                     {
-                        cmd.Parameters.AddWithValue("T1", dtp_Start.Value.ToString("yyyy/MM/dd HH:mm:ss"));
-                        cmd.Parameters.AddWithValue("T2", dtp_End.Value.ToString("yyyy/MM/dd HH:mm:ss"));
-                        using (SqlDataReader sdr = cmd.ExecuteReader())
+                        string tmp = month.ToString("yyyyMM");
+                        string tmp1 = "Log_" + V + "_" + tmp + "_" + formTool.frm_index.mIMEIArray[cb_carNum.SelectedIndex];
+                        // Doubling "]" keeps the whole name inside one bracketed identifier. The table
+                        // name cannot be passed as a parameter, but the times are.
+                        string myStr = "select * from [" + tmp1.Replace("]", "]]") + "] where time >=@T1 and time <=@T2 and ACC='0' order by time";
+                        using (SqlCommand cmd = new SqlCommand(myStr, conn))
                         {
-                            while (sdr.Read())
+                            cmd.Parameters.AddWithValue("T1", dtp_Start.Value.ToString("yyyy/MM/dd HH:mm:ss"));
+                            cmd.Parameters.AddWithValue("T2", dtp_End.Value.ToString("yyyy/MM/dd HH:mm:ss"));
+                            using (SqlDataReader sdr = cmd.ExecuteReader())
                             {
-                                // A latitude or longitude that does not parse throws here, and
-                                // that aborts the whole query through the catch below.
-                                double Y1_Lat = double.Parse(sdr["latitude"].ToString());
-                                double Y1_Long = double.Parse(sdr["longitude"].ToString());
-                                bool ispass = false;
-                                // A point is dropped as soon as it lies within 500 m (soadi2 gives
-                                // kilometres) of any known site. CoordLat and CoordLong must have
-                                // the same length and order.
-                                for (int i = 0; i < formTool.frm_index.CoordLat.Count; i++)
+                                while (sdr.Read())
                                 {
-                                    double Y2_Lat = soadi2(Y1_Lat, Y1_Long, formTool.frm_index.CoordLat[i], formTool.frm_index.CoordLong[i]);
-                                    if (Y2_Lat < 0.5)
+                                    // A latitude or longitude that does not parse throws here, and
+                                    // that aborts the whole query through the catch below.
+                                    double Y1_Lat = double.Parse(sdr["latitude"].ToString());
+                                    double Y1_Long = double.Parse(sdr["longitude"].ToString());
+                                    bool ispass = false;
+                                    // A point is dropped as soon as it lies within 500 m (soadi2 gives
+                                    // kilometres) of any known site. CoordLat and CoordLong must have
+                                    // the same length and order.
+                                    for (int i = 0; i < formTool.frm_index.CoordLat.Count; i++)
                                     {
-                                        ispass = true;
-                                        break;
+                                        double Y2_Lat = soadi2(Y1_Lat, Y1_Long, formTool.frm_index.CoordLat[i], formTool.frm_index.CoordLong[i]);
+                                        if (Y2_Lat < 0.5)
+                                        {
+                                            ispass = true;
+                                            break;
+                                        }
                                     }
+                                    if (ispass==false)
+                                    {
+                                        // The sequence number counts only rows that were kept, so it
+                                        // has no gaps.
+                                        ii = ii + 1;
+                                        dgv_offmove.Rows.Add(ii,
+                                        cb_carNum.Text,
+                                        sdr["time"].ToString(),
+                                        sdr["Speed"].ToString(),
+                                        sdr["externalV"].ToString(),
+                                        sdr["address"].ToString(),
+                                        sdr["latitude"].ToString(),
+                                        sdr["longitude"].ToString(),
+                                        sdr["Direct"].ToString()
+                                        );
+                                    }                                
                                 }
-                                if (ispass==false)
-                                {
-                                    // The sequence number counts only rows that were kept, so it
-                                    // has no gaps.
-                                    ii = ii + 1;
-                                    dgv_offmove.Rows.Add(ii,
-                                    cb_carNum.Text,
-                                    sdr["time"].ToString(),
-                                    sdr["Speed"].ToString(),
-                                    sdr["externalV"].ToString(),
-                                    sdr["address"].ToString(),
-                                    sdr["latitude"].ToString(),
-                                    sdr["longitude"].ToString(),
-                                    sdr["Direct"].ToString()
-                                    );
-                                }                                
                             }
                         }
                     }
@@ -434,7 +441,7 @@ namespace renravia
                 // and map refresh are run after every site.
                 for (int i = 0; i < formTool.frm_index.CoordName.Count; i++)
                 {
-                    win1.execScript("CoordDate(\"" + (1).ToString() + "\",\"" + formTool.frm_index.CoordName[i] + "\",\"" + formTool.frm_index.CoordLong[i].ToString()
+                    win1.execScript("CoordDate(\"" + (1).ToString() + "\"," + Newtonsoft.Json.JsonConvert.ToString(formTool.frm_index.CoordName[i]) + ",\"" + formTool.frm_index.CoordLong[i].ToString()
                                     + "\",\"" + formTool.frm_index.CoordLat[i].ToString() + "\",\"Remark\",\"" + (1).ToString() + "\"," + i.ToString() + ")", "javascript");
 
                     win1.execScript("ToMyLatLng()", "javascript");
@@ -518,13 +525,13 @@ namespace renravia
                             {
                                 string tmp = "";
                                 tmp = m_DataView.Rows[j].Cells[k].Value.ToString();
-                                // Replacement happens only when the match is past index 0. A value
-                                // that starts with a line break or tab keeps it.
-                                if (tmp.IndexOf("\r\n") > 0)
+                                // Line breaks and tabs anywhere in a value, the first character
+                                // included, are replaced with spaces.
+                                if (tmp.IndexOf("\r\n") >= 0)
                                 {
                                     tmp = tmp.Replace("\r\n", " ");
                                 }
-                                if (tmp.IndexOf("\t") > 0)
+                                if (tmp.IndexOf("\t") >= 0)
                                 {
                                     tmp = tmp.Replace("\t", " ");
                                 }

@@ -86,7 +86,7 @@ namespace renravia
                 // JSON string reply: "\"abc\"" becomes "abc". A reply shorter than two characters
                 // makes Substring throw.
                 res = res.Substring(1, res.Length - 2);
-                res = "http://maps.google.com/maps/api/js?key=" + res;
+                res = "https://maps.google.com/maps/api/js?key=" + res;
                 return res;
                
          }
@@ -403,9 +403,7 @@ namespace renravia
                 foreach (DataRow dr in dtSheet.Rows)
                 {
                     sheetName = (string)dr["TABLE_NAME"];
-                    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(" SELECT * FROM [" + sheetName + "]", conn);
-
-                    
+                    using (System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(" SELECT * FROM [" + sheetName + "]", conn))
                     using (System.Data.OleDb.OleDbDataReader odr = cmd.ExecuteReader())
                     {
                         while (odr.Read())
@@ -556,9 +554,8 @@ namespace renravia
                     }
                 }
             }
-            catch (Exception ex) { MessageBox.Show(ex.ToString()); }
-            // The fields are cleared and "新增成功" is shown even when the insert threw and its error
-            // was already shown.
+            // A failed insert keeps the fields, so the user can correct them and save again.
+            catch (Exception ex) { MessageBox.Show(ex.ToString()); tsmi_save.Enabled = true; return; }
             textBox_address.Text = "";
             textBox_lat.Text = "";
             textBox_long.Text = "";
@@ -568,6 +565,8 @@ namespace renravia
 
             MessageBox.Show("新增成功");
             tsmi_save.Enabled = true;
+            // Reloads the lists so the new row can be browsed and found, and the counter is right.
+            selCoord();
         }
         /// <summary>
         /// Cancelling an insert turns the edit buttons back on and shows the first record again;

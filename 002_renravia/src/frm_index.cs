@@ -255,14 +255,14 @@ namespace renravia
             // positions are latitudes. Empty items, such as one after a trailing comma, are
             // skipped. For example, "121.5,25.0,121.6,25.0," yields lngs {121.5,121.6} and lats
             // {25.0,25.0}.
-            try
+            lats = new List<double>[FenceLatlng.Count];
+            lngs = new List<double>[FenceLatlng.Count];
+            for (int j = 0; j < FenceLatlng.Count; j++)
             {
-                lats = new List<double>[FenceLatlng.Count];
-                lngs = new List<double>[FenceLatlng.Count];
-                for (int j = 0; j < FenceLatlng.Count; j++)
+                lngs[j] = new List<double>();
+                lats[j] = new List<double>();
+                try
                 {
-                    lngs[j] = new List<double>();
-                    lats[j] = new List<double>();
                     string[] AA = FenceLatlng[j].Split(',');
                     for (int i = 0; i < AA.Length; i++)
                     {
@@ -284,9 +284,14 @@ namespace renravia
                         }
                     }
                 }
-            }
-            catch
-            {
+                catch (Exception ex)
+                {
+                    // A fence with a value that does not parse is left without vertices, so no
+                    // point is inside it; the other fences are still read.
+                    lngs[j].Clear();
+                    lats[j].Clear();
+                    savelog("splitFence_" + ex.ToString());
+                }
             }
         }
         /// <summary>
@@ -512,15 +517,15 @@ namespace renravia
                                     {
                                         driving++;
                                     }
-                                    else if (state.Substring(0, 2) == "熄火")
+                                    else if (state.StartsWith("熄火", StringComparison.Ordinal))
                                     {
                                         flameout++;
                                     }
-                                    else if (state.Substring(0, 2) == "怠速")
+                                    else if (state.StartsWith("怠速", StringComparison.Ordinal))
                                     {
                                         idle++;
                                     }
-                                    else if (state.Substring(0, 2) == "停車")
+                                    else if (state.StartsWith("停車", StringComparison.Ordinal))
                                     {
                                         parking++;
                                     }
@@ -542,7 +547,7 @@ namespace renravia
                                 mCondALL.Add(state);
 
                                 //超速提醒
-                                if (ScratchPad.msgSpeeding && stateSpan.TotalMinutes > ScratchPad.speedingN && state.Substring(0, 2) == "超速")
+                                if (ScratchPad.msgSpeeding && stateSpan.TotalMinutes > ScratchPad.speedingN && state.StartsWith("超速", StringComparison.Ordinal))
                                 {
                                     string spanText = "";
                                     if (stateSpan.Days > 0)
@@ -565,7 +570,7 @@ namespace renravia
                                 }
 
                                 //怠速提醒
-                                if (ScratchPad.msgIdle && state.Substring(0, 2) == "怠速")
+                                if (ScratchPad.msgIdle && state.StartsWith("怠速", StringComparison.Ordinal))
                                 {
                                     // The idle duration text follows the state prefix in 日/時/分
                                     // form. For example, "1日2時5分" gives 1*1440+2*60+5 = 1565
@@ -598,7 +603,7 @@ namespace renravia
                                 }
 
                                 //熄火提醒
-                                if (ScratchPad.msgFlameout && stateSpan.TotalMinutes > ScratchPad.FlameoutN && state.Substring(0, 2) == "熄火")
+                                if (ScratchPad.msgFlameout && stateSpan.TotalMinutes > ScratchPad.FlameoutN && state.StartsWith("熄火", StringComparison.Ordinal))
                                 {
                                     string spanText = "";
                                     if (stateSpan.Days > 0)

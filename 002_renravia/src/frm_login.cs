@@ -451,6 +451,11 @@ namespace renravia
                                         memoryfile.WriteLine(memory.ToString());
                                     }
                                 }
+                                else
+                                {
+                                    // Not remembered: a file saved by an earlier login is removed.
+                                    File.Delete(Application.StartupPath + @"\set\Login_UserID.ini");
+                                }
                             }
                             else
                             {
@@ -485,6 +490,7 @@ namespace renravia
             {
                 btn_L_Login.Enabled = true;
                 savelog("login_" + se.ToString());
+                MessageBox.Show(se.Message, "訊息視窗", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

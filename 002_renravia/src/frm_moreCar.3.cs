@@ -379,7 +379,8 @@ namespace renravia
                 // Tracks the longest IMEI. On equal lengths the first one found is kept.
                 if (formTool.frm_index.mIMEIs[i].Length > formTool.frm_index.mIMEIs[longIMEILenNum].Length) { longIMEILenNum = i; }
             }
-            string longIMEI = (string)cb_list_car1.Items[longIMEILenNum];
+            // The +1 skips the blank item. With no vehicles, item 0 itself is measured.
+            string longIMEI = (string)cb_list_car1.Items[formTool.frm_index.mIMEIs.Count > 0 ? longIMEILenNum + 1 : 0];
             // "00" adds some spare width so the longest entry is not clipped in the drop-down.
             int width = TextRenderer.MeasureText(longIMEI + "00", cb_list_car1.Font).Width;
             cb_list_car1.DropDownWidth = width;
@@ -575,7 +576,7 @@ namespace renravia
         }
         private void cb_MapKml_CheckedChanged(object sender, EventArgs e)
         {
-            if (ScratchPad.setMAP == "map0")
+            if (ScratchPad.setMAP == "Map0")
             {
                 if (!cb_MapKml.Checked)
                 {

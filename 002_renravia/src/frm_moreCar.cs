@@ -109,12 +109,11 @@ namespace renravia
         {
             try
             {
-                if (ScratchPad.setMAP == "map0")
+                if (ScratchPad.setMAP == "Map0")
                 {
-                    // Starts at 1 because slot 0 is never assigned. This loop covers all 20 slots,
-                    // but setIniAsync only initialises 1..16, so the script calls also target
-                    // views 17..20.
-                    for (int i = 1; i < webview2.Count(); i++)
+                    // Starts at 1 because slot 0 is never assigned. Only views 1..16 are
+                    // initialised by setIniAsync, so views 17..20 get no script calls.
+                    for (int i = 1; i < 17; i++)
                     {
                         // Clears old plotted points in every view before the saved places are
                         // re-sent.
@@ -125,16 +124,16 @@ namespace renravia
                     // list index as the last argument.
                     for (int i = 0; i < formTool.frm_index.CoordName.Count; i++)
                     {
-                        for (int t = 1; t < webview2.Count(); t++)
+                        for (int t = 1; t < 17; t++)
                         {
-                            // Names are inserted between double quotes without escaping, so a name
-                            // containing a quote or a backslash breaks that script call.
-                            webview2[t].ExecuteScriptAsync("CoordDate(\"" + 1 + "\",\"" + formTool.frm_index.CoordName[i] + "\",\"" + formTool.frm_index.CoordLong[i] + "\",\"" + formTool.frm_index.CoordLat[i] + "\",\"" + "Remark" + "\",\"" + 1 + "\"," + i + ")");
+                            // Names are escaped, so a quote or a backslash in a name stays inside
+                            // its string literal.
+                            webview2[t].ExecuteScriptAsync("CoordDate(\"" + 1 + "\",\"" + EscapeJs(formTool.frm_index.CoordName[i]) + "\",\"" + formTool.frm_index.CoordLong[i] + "\",\"" + formTool.frm_index.CoordLat[i] + "\",\"" + "Remark" + "\",\"" + 1 + "\"," + i + ")");
                         }
                     }
                     // Runs after all CoordDate calls are queued so each map redraws once with the
                     // full set.
-                    for (int t = 1; t < webview2.Count(); t++)
+                    for (int t = 1; t < 17; t++)
                     {
                         webview2[t].ExecuteScriptAsync("ToMyLatLng()");
                         webview2[t].ExecuteScriptAsync("getmap()");
@@ -516,7 +515,7 @@ namespace renravia
 
             // The key is returned as a full script URL, not on its own. For example, a reply of
             // "\"abc\"" becomes the maps script URL ending in key=abc.
-            response = @"http://maps.google.com/maps/api/js?key=" + response;
+            response = @"https://maps.google.com/maps/api/js?key=" + response;
 
             return response;
         }

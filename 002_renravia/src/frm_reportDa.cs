@@ -130,7 +130,7 @@ namespace renravia
                                 {
                                     string cellText = val.ToString();
                                     // 處理 \r\n、\t 等可能影響格式的字元，換成空白
-                                    cellText = cellText.Replace("\r\n", " ").Replace("\t", " ");
+                                    cellText = cellText.Replace("\r\n", " ").Replace("\r", " ").Replace("\n", " ").Replace("\t", " ");
                                     lineData += cellText + Convert.ToChar(9).ToString();
                                 }
                             }

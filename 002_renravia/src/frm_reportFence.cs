@@ -120,7 +120,7 @@ namespace renravia
             // characters throws here.
             InfoT = InfoT.Substring(1, InfoT.Length - 2);
 
-            InfoT = "http://maps.google.com/maps/api/js?key="+InfoT;
+            InfoT = "https://maps.google.com/maps/api/js?key="+InfoT;
 
             return InfoT;
         }
@@ -255,78 +255,81 @@ namespace renravia
                         {
                             conn.Open();
                         }
-                        // The log table is chosen from the start month only. A range spanning two
-                        // months reads only the start month's table.
-                        string NUM123 = dtp_Start.Value.ToString("yyyyMM");
-                        string Log_table = "Log_" + sqlTableName + "_" + NUM123 + "_" + formTool.frm_index.mIMEIArray[cb_carNum.SelectedIndex - 1];
                         int iii = 0;
                         Double direct = 0;
                         string Dir = "";
-                        // The table name is built from database values and the IMEI, so it cannot
-                        // be a parameter. Only the time bounds are parameterised.
-                        string sqlstr = "select * from " + Log_table + " where time >=@S and time <=@E order by time";
-                        using (SqlCommand cmd = new SqlCommand(sqlstr, conn))
+                        // The log tables are one a month, so each month from the start time's to the
+                        // end time's is read in turn.
+                        for (DateTime month = dtp_Start.Value.Date.AddDays(1 - dtp_Start.Value.Day); month <= dtp_End.Value; month = month.AddMonths(1))
                         {
-                            // Both bounds are inclusive and are passed as formatted strings, not
-                            // DateTime values.
-                            cmd.Parameters.AddWithValue("S", dtp_Start.Value.ToString("yyyy/MM/dd HH:mm:ss"));
-                            cmd.Parameters.AddWithValue("E", dtp_End.Value.ToString("yyyy/MM/dd HH:mm:ss"));
-                            using (SqlDataReader reader = cmd.ExecuteReader())
+                            string NUM123 = month.ToString("yyyyMM");
+                            string Log_table = "Log_" + sqlTableName + "_" + NUM123 + "_" + formTool.frm_index.mIMEIArray[cb_carNum.SelectedIndex - 1];
+                            // The table name is built from database values and the IMEI, so it cannot
+                            // be a parameter. Only the time bounds are parameterised.
+                            string sqlstr = "select * from " + Log_table + " where time >=@S and time <=@E order by time";
+                            using (SqlCommand cmd = new SqlCommand(sqlstr, conn))
                             {
-                                while (reader.Read())
+                                // Both bounds are inclusive and are passed as formatted strings, not
+                                // DateTime values.
+                                cmd.Parameters.AddWithValue("S", dtp_Start.Value.ToString("yyyy/MM/dd HH:mm:ss"));
+                                cmd.Parameters.AddWithValue("E", dtp_End.Value.ToString("yyyy/MM/dd HH:mm:ss"));
+                                using (SqlDataReader reader = cmd.ExecuteReader())
                                 {
-                                    // Landmarks are tried in list order. The break after a match
-                                    // means each log point yields at most one row, for the first
-                                    // landmark that contains it.
-                                    for (int k = 0; k < formTool.frm_index.CoordLat.Count; k++)
+                                    while (reader.Read())
                                     {
-                                        // Distance is in kilometres and is compared directly
-                                        // against CoordMeter[k]. A latitude or longitude that does
-                                        // not parse throws and skips the rest of this vehicle.
-                                        double distance = soadi2(double.Parse(reader["latitude"].ToString()), double.Parse(reader["longitude"].ToString()), formTool.frm_index.CoordLat[k], formTool.frm_index.CoordLong[k]);
-                                        if (distance < formTool.frm_index.CoordMeter[k])
+                                        // Landmarks are tried in list order. The break after a match
+                                        // means each log point yields at most one row, for the first
+                                        // landmark that contains it.
+                                        for (int k = 0; k < formTool.frm_index.CoordLat.Count; k++)
                                         {
-                                            double.TryParse(reader["Direct"].ToString(), out direct);
-                                            Dir = Direct(Dir);
-                                            // Precedence runs: engine off (ACC "0"), then idle
-                                            // under 5, then over the landmark's speed limit,
-                                            // otherwise driving. A stopped car with ACC off is
-                                            // reported as off, not idle.
-                                            string returnStatus = "行駛";
-                                            if (reader["ACC"].ToString() == "0")
+                                            // Distance is in kilometres and is compared directly
+                                            // against CoordMeter[k]. A latitude or longitude that does
+                                            // not parse throws and skips the rest of this vehicle.
+                                            double distance = soadi2(double.Parse(reader["latitude"].ToString()), double.Parse(reader["longitude"].ToString()), formTool.frm_index.CoordLat[k], formTool.frm_index.CoordLong[k]);
+                                            if (distance < formTool.frm_index.CoordMeter[k])
                                             {
-                                                returnStatus = "熄火";
+                                                double.TryParse(reader["Direct"].ToString(), out direct);
+                                                Dir = Direct(Dir);
+                                                // Precedence runs: engine off (ACC "0"), then idle
+                                                // under 5, then over the landmark's speed limit,
+                                                // otherwise driving. A stopped car with ACC off is
+                                                // reported as off, not idle.
+                                                string returnStatus = "行駛";
+                                                if (reader["ACC"].ToString() == "0")
+                                                {
+                                                    returnStatus = "熄火";
+                                                }
+                                                else if (double.Parse(reader["speed"].ToString()) < 5)
+                                                {
+                                                    returnStatus = "怠速";
+                                                }
+                                                else if (double.Parse(reader["speed"].ToString()) > formTool.frm_index.CoordSpeed[k])
+                                                {
+                                                    returnStatus = "超速";
+                                                }
+                                                // The direction code comes from this second parse. A
+                                                // missing or non-numeric Direct leaves the previous
+                                                // point's heading in direct.
+                                                double.TryParse(reader["Direct"].ToString(), out direct);
+                                                // Degrees become a compass name, then a code "1"–"8".
+                                                // An unmatched angle ends as "0".
+                                                Dir = DirectName(direct);
+                                                Dir = Direct(Dir);
+                                                iii = iii + 1;
+                                                // Cell order is relied on elsewhere: 7 latitude, 8
+                                                // longitude, 9 direction code, 11 landmark index.
+                                                // Distance is shown in whole metres, e.g. 0.1234 km
+                                                // becomes 123公尺.
+                                                dgv_fence.Rows.Add(iii.ToString(), cb_carNum.Text, DateTime.Parse(reader["time"].ToString()).ToString("yyyy/MM/dd HH:mm:ss"), returnStatus, formTool.frm_index.CoordSpeed[k], reader["speed"].ToString(), formTool.frm_index.CoordName[k], reader["latitude"].ToString(), reader["longitude"].ToString(), Dir, Convert.ToInt32(distance * 1000).ToString() + "公尺", k);
+                                                break;
                                             }
-                                            else if (double.Parse(reader["speed"].ToString()) < 5)
-                                            {
-                                                returnStatus = "怠速";
-                                            }
-                                            else if (double.Parse(reader["speed"].ToString()) > formTool.frm_index.CoordSpeed[k])
-                                            {
-                                                returnStatus = "超速";
-                                            }
-                                            // The direction code comes from this second parse. A
-                                            // missing or non-numeric Direct leaves the previous
-                                            // point's heading in direct.
-                                            double.TryParse(reader["Direct"].ToString(), out direct);
-                                            // Degrees become a compass name, then a code "1"–"8".
-                                            // An unmatched angle ends as "0".
-                                            Dir = DirectName(direct);
-                                            Dir = Direct(Dir);
-                                            iii = iii + 1;
-                                            // Cell order is relied on elsewhere: 7 latitude, 8
-                                            // longitude, 9 direction code, 11 landmark index.
-                                            // Distance is shown in whole metres, e.g. 0.1234 km
-                                            // becomes 123公尺.
-                                            dgv_fence.Rows.Add(iii.ToString(), cb_carNum.Text, DateTime.Parse(reader["time"].ToString()).ToString("yyyy/MM/dd HH:mm:ss"), returnStatus, formTool.frm_index.CoordSpeed[k], reader["speed"].ToString(), formTool.frm_index.CoordName[k], reader["latitude"].ToString(), reader["longitude"].ToString(), Dir, Convert.ToInt32(distance * 1000).ToString() + "公尺", k);
-                                            break;
                                         }
+
+
                                     }
-
-
                                 }
-                            }
 
+                            }
                         }
                     }
                     // Because this runs on the UI thread, DoEvents lets the grid repaint between
@@ -334,13 +337,13 @@ namespace renravia
                     Application.DoEvents();
                     Thread.Sleep(2500);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    savelog(ex.ToString());
                 }
             }
-            // Any failure for one vehicle is swallowed and the loop moves to the next, so this
-            // message reflects only rows actually added.
+            // A failure for one vehicle is logged and the loop moves to the next, so this message
+            // reflects only rows actually added.
             if (dgv_fence.Rows.Count < 1)
             {
                 MessageBox.Show("查無資料");
@@ -459,6 +462,8 @@ namespace renravia
         }
         private void dgv_fence_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A header click on an empty grid has no current row.
+            if (dgv_fence.CurrentRow == null) return;
             GetPoint();
             // Cell 11 holds the landmark index k stored when the row was added. It indexes the
             // Coord lists directly.
@@ -675,7 +680,7 @@ namespace renravia
             {
                 // Passes the landmark as longitude then latitude, with its index ii as the last
                 // argument.
-                webView21.ExecuteScriptAsync("CoordDate(\"" + (1).ToString() + "\",\"" + formTool.frm_index.CoordName[ii] + "\",\"" + formTool.frm_index.CoordLong[ii].ToString() + "\",\"" + formTool.frm_index.CoordLat[ii].ToString() + "\",\"Remark\",\"" + (1).ToString() + "\"," + ii.ToString() + ")");
+                webView21.ExecuteScriptAsync("CoordDate(\"" + (1).ToString() + "\"," + JsonConvert.ToString(formTool.frm_index.CoordName[ii]) + ",\"" + formTool.frm_index.CoordLong[ii].ToString() + "\",\"" + formTool.frm_index.CoordLat[ii].ToString() + "\",\"Remark\",\"" + (1).ToString() + "\"," + ii.ToString() + ")");
                 webView21.ExecuteScriptAsync("ToMyLatLng()");
                 webView21.ExecuteScriptAsync("getmap()");
                 
@@ -755,11 +760,11 @@ namespace renravia
                                 col = m_DataView.Rows[j].Cells[k].Value.ToString();
                                 // Line breaks and tabs inside a value are replaced with spaces so
                                 // they cannot split a row or a column.
-                                if (col.IndexOf("\r\n") > 0)
+                                if (col.IndexOf("\r\n") >= 0)
                                 {
                                     col = col.Replace("\r\n", " ");
                                 }
-                                if (col.IndexOf("\t") > 0)
+                                if (col.IndexOf("\t") >= 0)
                                 {
                                     col = col.Replace("\t", " ");
                                 }

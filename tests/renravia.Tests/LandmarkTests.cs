@@ -18,7 +18,8 @@ namespace renravia.Tests
                 if (formTool.frm_coord != null) formTool.frm_coord.Dispose();
                 formTool.frm_coord = null;
                 Ui.Call(main, "我的地標ToolStripMenuItem_Click", null, EventArgs.Empty);
-                Ui.Pump(300);
+                // The first record is shown a second after loading.
+                Ui.Pump(1200);
                 return formTool.frm_coord;
             });
         }
@@ -93,16 +94,38 @@ namespace renravia.Tests
             Assert.Equal(new[] { "請確認名稱、東經、北緯、範圍、限速有輸入資料" }, shown);
             Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from coord where name = @p0", "測試點")));
 
-            shown = Ui.Messages(() =>
+            Db.Exec("alter table coord rename to coord_off");
+            try
             {
-                Ui.Field<TextBox>(coord, "textBox_lat").Text = "25.1";
-                Ui.Field<TextBox>(coord, "textBox_long").Text = "121.6";
-                Ui.Field<TextBox>(coord, "textbox_meter").Text = "200";
-                Ui.Field<TextBox>(coord, "textBox_speed").Text = "20";
-                Click(coord, "tsmi_save");
-            });
+                shown = Ui.Messages(() =>
+                {
+                    Ui.Field<TextBox>(coord, "textBox_lat").Text = "25.1";
+                    Ui.Field<TextBox>(coord, "textBox_long").Text = "121.6";
+                    Ui.Field<TextBox>(coord, "textbox_meter").Text = "200";
+                    Ui.Field<TextBox>(coord, "textBox_speed").Text = "20";
+                    Click(coord, "tsmi_save");
+                });
+            }
+            finally
+            {
+                Db.Exec("alter table coord_off rename to coord");
+            }
+            // A failed insert shows its error only and keeps what was typed.
+            Assert.Single(shown);
+            Assert.Contains("coord", shown[0]);
+            Assert.Equal("測試點", Ui.Run(() => Text(coord, "textBox_name")));
+
+            shown = Ui.Messages(() => Click(coord, "tsmi_save"));
             Assert.Equal(new[] { "新增成功" }, shown);
             Assert.Equal(200.0, Convert.ToDouble(Db.Scalar("select meter from coord where name = @p0 and login = @p1", "測試點", "demo")));
+            // The new landmark can be browsed at once.
+            Ui.Run(() =>
+            {
+                Ui.Pump(1200);
+                Click(coord, "tsmi_last");
+                Assert.Equal("測試點", Text(coord, "textBox_name"));
+                Assert.Equal("資料錄： 3/3", Ui.Field<ToolStripStatusLabel>(coord, "toolStripStatusLabel1").Text);
+            });
 
             coord = Open();
             Ui.Run(() => Click(coord, "tsmi_last"));

@@ -6,7 +6,7 @@ namespace renravia.Tests
 {
     public class LoginTests
     {
-        static string[] Login(string user, string password, out frm_login login)
+        static string[] Login(string user, string password, out frm_login login, bool remember = true)
         {
             frm_login form = null;
             string[] shown = Ui.Messages(() =>
@@ -15,6 +15,7 @@ namespace renravia.Tests
                 form.Show();
                 form.textBox_user.Text = user;
                 form.textBox_password.Text = password;
+                Ui.Field<CheckBox>(form, "checkBox_Memory").Checked = remember;
                 Ui.Field<Button>(form, "btn_L_Login").PerformClick();
             });
             login = form;
@@ -61,6 +62,43 @@ namespace renravia.Tests
                 return text;
             });
             Assert.Equal("demo/demo123", user);
+        }
+
+        [Fact]
+        public void LoginWithoutRememberingRemovesTheSavedAccount()
+        {
+            Session.Main();
+            string saved = Path.Combine(Application.StartupPath, "set", "Login_UserID.ini");
+            string content = File.ReadAllText(saved);
+            try
+            {
+                Assert.Empty(Login("demo", "demo123", out var login, remember: false));
+                Ui.Run(() => login.Dispose());
+                Assert.False(File.Exists(saved));
+            }
+            finally
+            {
+                File.WriteAllText(saved, content);
+            }
+        }
+
+        [Fact]
+        public void DatabaseErrorAtLoginIsShown()
+        {
+            var before = formTool.frm_index;
+            Db.Exec("alter table Login rename to Login_off");
+            try
+            {
+                string[] shown = Login("demo", "demo123", out var login);
+                Ui.Run(() => login.Dispose());
+                Assert.Single(shown);
+                Assert.Contains("Login", shown[0]);
+                Assert.Same(before, formTool.frm_index);
+            }
+            finally
+            {
+                Db.Exec("alter table Login_off rename to Login");
+            }
         }
     }
 }

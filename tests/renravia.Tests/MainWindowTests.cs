@@ -57,6 +57,38 @@ namespace renravia.Tests
         }
 
         [Fact]
+        public void AFenceThatDoesNotParseLeavesTheOtherFencesChecked()
+        {
+            var main = Session.Main();
+            const string park = "121.57,25.07,121.60,25.07,121.60,25.09,121.57,25.09";
+            void Fences(params string[] nameAndLatlng)
+            {
+                Db.Exec("delete from fence");
+                for (int i = 0; i < nameAndLatlng.Length; i += 2)
+                {
+                    Db.Exec("insert into fence values (@p0, @p1, @p2, @p3)", nameAndLatlng[i], nameAndLatlng[i + 1], "50", "demo");
+                }
+                Ui.Run(() =>
+                {
+                    main.FenceName.Clear();
+                    main.FenceLatlng.Clear();
+                    main.FenceSpeed.Clear();
+                    Ui.Call(main, "selFence");
+                    main.selCarNum();
+                });
+            }
+            try
+            {
+                Fences("壞圍籬", "121.50,abc,121.52,25.01", "內湖科學園區", park);
+                Assert.Contains("ABC-1003|2026/12/14 08:00:00|超速[內湖科學園區]", main.AllCarMsg);
+            }
+            finally
+            {
+                Fences("內湖科學園區", park);
+            }
+        }
+
+        [Fact]
         public void TrackingRestartsCountdownAndShowsChangedData()
         {
             var main = Session.Main();

@@ -43,6 +43,20 @@ namespace renravia.Tests
                 more.upcardown();
                 string record = File.ReadAllText(Path.Combine(Application.StartupPath, "set", "more_record.ini"));
                 Assert.Equal(string.Join(",", Ui.Field<string[]>(more, "web")) + Environment.NewLine, record);
+
+                // Landmarks go to every pane that has a browser, their names kept inside the script's strings.
+                string name = main.CoordName[0];
+                main.CoordName[0] = "台北\"車站\\";
+                try
+                {
+                    Ui.Call(more, "setCoord");
+                }
+                finally
+                {
+                    main.CoordName[0] = name;
+                }
+                Assert.Contains("script CoordDate(\"1\",\"台北\\u0022車站\\u005c\",", Log(more, "webview2", 16));
+                Assert.DoesNotContain("CoordDate", Log(more, "webview2", 17));
             });
         }
 
@@ -125,6 +139,18 @@ namespace renravia.Tests
                 all.clearDoubleClick();
                 Assert.Equal(-1, all.iFocous);
                 Assert.EndsWith("script setZoom(9)\nscript MarkStart()", Ui.Field<WebView2>(all, "webView21").Log.Replace("\r", "").TrimEnd());
+
+                // A status without an icon gets icon 0, not the previous vehicle's.
+                main.mCond[4] = "維修";
+                try
+                {
+                    all.SetMarkAll();
+                }
+                finally
+                {
+                    main.mCond[4] = "停車";
+                }
+                Assert.Contains("script AddData(\"22.6300,120.3100\",\"ABC-1005 維修\",4,0,", Ui.Field<WebView2>(all, "webView21").Log);
             });
         }
 
@@ -138,6 +164,7 @@ namespace renravia.Tests
                 Ui.Pump(1500);
                 Assert.Equal("frm_OneCar", formTool.showForm);
                 Assert.Contains("script AddData(\"25.0480,121.5172\"", Ui.Field<WebView2>(formTool.frm_OneCar, "webView21").Log);
+                Assert.StartsWith("https://", formTool.frm_OneCar.getMapKey("1"));
                 main.toolStripMenuItem_GPSList.PerformClick();
                 var grid = Ui.Field<DataGridView>(formTool.frm_GPSList, "dgvList");
                 Assert.Equal("停車", grid.Rows[4].Cells[5].Value);

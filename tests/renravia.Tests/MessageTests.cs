@@ -77,11 +77,16 @@ namespace renravia.Tests
             Vehicle("T2000000000007", "TRL-024", "拖車板櫃", 24);
             Vehicle("T2000000000008", "OTH-066", "其它自用營業", 66);
             Vehicle("T2000000000009", "CAR-084", "小客車", 84, -1);
+            Vehicle("T2000000000010", "CAR-360", "小客車", 360);
             try
             {
                 var rows = Reminders(out var form).Where(r => r.Contains("-")).ToArray();
                 Assert.Equal(new[] { "驗車(半年驗) CAR-126", "驗車(一年驗) CAR-071", "驗車(年驗3次) BUS-124", "驗車(一年驗) RENT-48",
-                    "驗車(一年驗) TRL-024", "驗車(半年驗) OTH-066" }, rows.Where(r => !r.Contains("ABC")).ToArray());
+                    "驗車(一年驗) TRL-024", "驗車(半年驗) OTH-066", "驗車(半年驗) CAR-360" }, rows.Where(r => !r.Contains("ABC")).ToArray());
+                // The half-yearly check of CAR-126 falls due this month, six months after its anniversary month.
+                string due = Ui.Run(() => Ui.Field<DataGridView>(form, "dataGridView_inspection").Rows.Cast<DataGridViewRow>()
+                    .First(r => (string)r.Cells[2].Value == "CAR-126").Cells[5].Value.ToString());
+                Assert.StartsWith(DateTime.Today.ToString("yyyy/MM/"), due);
                 Ui.Run(() => form.Close());
             }
             finally

@@ -29,8 +29,14 @@ namespace renravia.Tests
         {
             var report = OpenFenceReport(new DateTime(2026, 12, 1), new DateTime(2026, 12, 2));
             var search = Ui.Field<Button>(report, "button_Sel");
-            Assert.Equal(new[] { "查詢完畢" }, Ui.Messages(() => { search.PerformClick(); Ui.Pump(4000); }));
             var grid = Ui.Field<DataGridView>(report, "dgv_fence");
+            // A header click on the empty grid does nothing.
+            Ui.Run(() =>
+            {
+                grid.Rows.Clear();
+                Ui.Call(report, "dgv_fence_CellClick", grid, new DataGridViewCellEventArgs(1, -1));
+            });
+            Assert.Equal(new[] { "查詢完畢" }, Ui.Messages(() => { search.PerformClick(); Ui.Pump(4000); }));
             var rows = Ui.Run(() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value + " " + r.Cells[3].Value + " " + r.Cells[6].Value).ToArray());
             Assert.Equal(new[] { "2026/12/01 00:00:00 熄火 台北車站", "2026/12/01 06:00:00 怠速 台北車站", "2026/12/01 12:00:00 超速 台北101",
                 "2026/12/02 00:00:00 熄火 台北車站" }, rows);
@@ -51,6 +57,26 @@ namespace renravia.Tests
             string[] lines = File.ReadAllLines(file, Encoding.Unicode);
             Assert.Equal(5, lines.Length);
             Assert.Contains("\t2026/12/01 12:00:00\t超速\t", lines[3]);
+        }
+
+        [Fact]
+        public void LandmarkReportReadsEveryMonthOfTheRange()
+        {
+            const string november = "Log_U74G_202611_860000000000001";
+            Db.LogExec("create table " + november + " (time datetime, ACC nvarchar(10), latitude float, longitude float, speed float, externalV float, address nvarchar(200), Direct float)");
+            try
+            {
+                Db.LogExec("insert into " + november + " values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7)",
+                    "2026/11/30 23:00:00", "0", "25.0478", "121.517", "0", "12.0", "台北市中正區", "0");
+                var report = OpenFenceReport(new DateTime(2026, 11, 30, 12, 0, 0), new DateTime(2026, 12, 1, 1, 0, 0));
+                Assert.Equal(new[] { "查詢完畢" }, Ui.Messages(() => { Ui.Field<Button>(report, "button_Sel").PerformClick(); Ui.Pump(4000); }));
+                var rows = Ui.Run(() => Ui.Field<DataGridView>(report, "dgv_fence").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[2].Value).ToArray());
+                Assert.Equal(new[] { "2026/11/30 23:00:00", "2026/12/01 00:00:00" }, rows);
+            }
+            finally
+            {
+                Db.LogExec("drop table " + november);
+            }
         }
 
         [Fact]

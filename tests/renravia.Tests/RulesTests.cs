@@ -54,26 +54,31 @@ namespace renravia.Tests
         }
 
         [Fact]
-        public void IdleAlertParsesDaysHoursMinutesAgainstIdleN()
+        public void IdleAlertParsesDaysHoursMinutesAgainstIdleNAndShortStatesPass()
         {
             var main = Session.Main();
             try
             {
                 ScratchPad.msgIdle = true;
                 ScratchPad.IdleN = 60;
-                string[] states = { "怠速1日2時5分", "怠速3時10分", "怠速59分", "怠速" };
+                // An empty state (counted as engine-off) and a one-character one go through the poll too.
+                string[] states = { "怠速1日2時5分", "怠速3時10分", "怠速59分", "怠速", "" };
                 for (int i = 0; i < states.Length; i++)
                 {
                     Db.Exec("update Web_ALLGPS set CurrentState = @p0 where IMEI = @p1", states[i], "86000000000000" + (i + 2));
                 }
+                Db.Exec("update Web_ALLGPS set CurrentState = @p0 where IMEI = @p1", "停", "860000000000001");
                 Ui.Run(() => main.selCarNum());
                 var rows = Ui.Run(() => formTool.frm_MsgSpeeding.dataGridView_inspection.Rows.Cast<DataGridViewRow>()
                     .Select(r => r.Cells[0].Value + ":" + r.Cells[1].Value).ToArray());
                 Assert.Equal(new[] { "ABC-1002:怠速1日2時5分", "ABC-1003:怠速3時10分" }, rows);
+                Assert.Equal("| 總車輛:6  行駛:0  怠速:4  超速:0  停車:0  熄火:1 失聯:0",
+                    Ui.Run(() => Ui.Field<ToolStripStatusLabel>(main, "toolStripStatusLabel2").Text));
             }
             finally
             {
-                string[] original = { "怠速12分", "超速", "熄火", "停車" };
+                Db.Exec("update Web_ALLGPS set CurrentState = @p0 where IMEI = @p1", "行駛", "860000000000001");
+                string[] original = { "怠速12分", "超速", "熄火", "停車", "失聯" };
                 for (int i = 0; i < original.Length; i++)
                 {
                     Db.Exec("update Web_ALLGPS set CurrentState = @p0 where IMEI = @p1", original[i], "86000000000000" + (i + 2));

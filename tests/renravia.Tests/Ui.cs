@@ -106,13 +106,17 @@ namespace renravia.Tests
     /// <summary>Reads and changes the stand-in's sample data through SqlClient, with parameters.</summary>
     static class Db
     {
-        public static object Scalar(string sql, params object[] values) => Run(sql, values, cmd => cmd.ExecuteScalar());
+        public static object Scalar(string sql, params object[] values) => Run(ScratchPad.sqlconnect, sql, values, cmd => cmd.ExecuteScalar());
 
-        public static void Exec(string sql, params object[] values) => Run(sql, values, cmd => cmd.ExecuteNonQuery());
+        public static void Exec(string sql, params object[] values) => Run(ScratchPad.sqlconnect, sql, values, cmd => cmd.ExecuteNonQuery());
 
-        static object Run(string sql, object[] values, Func<System.Data.SqlClient.SqlCommand, object> work)
+        /// <summary>Changes the log database of team U74G.</summary>
+        public static void LogExec(string sql, params object[] values) =>
+            Run(new helper.SqlServer().GetSqlConnectString("U74G"), sql, values, cmd => cmd.ExecuteNonQuery());
+
+        static object Run(string connection, string sql, object[] values, Func<System.Data.SqlClient.SqlCommand, object> work)
         {
-            using (var conn = new System.Data.SqlClient.SqlConnection(ScratchPad.sqlconnect))
+            using (var conn = new System.Data.SqlClient.SqlConnection(connection))
             using (var cmd = new System.Data.SqlClient.SqlCommand(sql, conn))
             {
                 for (int i = 0; i < values.Length; i++)
