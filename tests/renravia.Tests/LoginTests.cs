@@ -73,7 +73,8 @@ namespace renravia.Tests
             try
             {
                 Assert.Empty(Login("demo", "demo123", out var login, remember: false));
-                Ui.Run(() => login.Dispose());
+                // The login window finishes its loading steps and brings the main window back.
+                Ui.Run(() => { Ui.Pump(6500); login.Dispose(); });
                 Assert.False(File.Exists(saved));
             }
             finally

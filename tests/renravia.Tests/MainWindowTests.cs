@@ -102,7 +102,8 @@ namespace renravia.Tests
                     main.toolStripMenuItem2.PerformClick();
                     Assert.True(main.toolStripMenuItem6.Enabled);
                     main.toolStripMenuItem6.PerformClick();
-                    Ui.Pump(3000);
+                    Ui.PumpUntil(() => Ui.Field<ToolStripStatusLabel>(main, "toolStripStatusLabel2").Text.Contains("行駛:2"), 25000);
+                    Ui.Pump(1500);
                 });
                 Assert.Equal("| 總車輛:6  行駛:2  怠速:1  超速:1  停車:0  熄火:1 失聯:1", Status(main));
                 Assert.StartsWith("更新時間倒數", Ui.Run(() => Ui.Field<ToolStripStatusLabel>(main, "toolStripStatusLabel1").Text));

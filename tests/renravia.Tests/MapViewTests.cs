@@ -178,7 +178,7 @@ namespace renravia.Tests
                 {
                     main.toolStripMenuItem2.PerformClick();
                     main.toolStripMenuItem6.PerformClick();
-                    Ui.Pump(4000);
+                    Ui.PumpUntil(() => (string)Ui.Field<DataGridView>(formTool.frm_GPSList, "dgvList").Rows[4].Cells[5].Value == "熄火", 25000);
                     main.toolStripMenuItem2.PerformClick();
                     Assert.Equal("熄火", Ui.Field<DataGridView>(formTool.frm_GPSList, "dgvList").Rows[4].Cells[5].Value);
                 });

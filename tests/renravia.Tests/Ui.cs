@@ -93,6 +93,19 @@ namespace renravia.Tests
             }
         }
 
+        /// <summary>
+        /// Lets the UI thread handle its messages until done holds, for at most the given time: the
+        /// poll's countdown starts from whatever the last poll left.
+        /// </summary>
+        public static void PumpUntil(Func<bool> done, int milliseconds)
+        {
+            var until = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!done() && DateTime.Now < until)
+            {
+                Pump(100);
+            }
+        }
+
         public static T Field<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
 
