@@ -80,6 +80,33 @@ namespace renravia.Tests
         }
 
         [Fact]
+        public void EngineOffMoveReportOpensWithNoVehicles()
+        {
+            var main = Session.Main();
+            var vehicles = main.mIMEIs.ToList();
+            Exception error = null;
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => error = e.Exception;
+            Ui.Run(() =>
+            {
+                main.mIMEIs.Clear();
+                Application.ThreadException += caught;
+                try
+                {
+                    Ui.Call(main, "熄火移動ToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Ui.Pump(300);
+                }
+                finally
+                {
+                    Application.ThreadException -= caught;
+                    main.mIMEIs.AddRange(vehicles);
+                }
+                Assert.Null(error);
+                Assert.True(formTool.frm_Report_OffMove.Visible);
+                formTool.frm_Report_OffMove.Close();
+            });
+        }
+
+        [Fact]
         public void LandmarkReportRefusesAWeekOrMore()
         {
             var report = OpenFenceReport(new DateTime(2026, 12, 1), new DateTime(2026, 12, 8));

@@ -33,6 +33,13 @@ namespace renravia.Tests
             thread.Start();
             ready.WaitOne();
             host = created;
+            // The message loop ends before the runner unloads the test domain, so that Mono has no
+            // running UI thread to abort there.
+            AppDomain.CurrentDomain.DomainUnload += (s, e) =>
+            {
+                host.BeginInvoke(new Action(Application.ExitThread));
+                thread.Join(5000);
+            };
         }
 
         public static T Run<T>(Func<T> work) => (T)host.Invoke(work);
