@@ -66,7 +66,9 @@ namespace Microsoft.Web.WebView2.WinForms
                 log.BeginInvoke(new Action<string>(Write), line);
                 return;
             }
-            log.AppendText(line + Environment.NewLine);
+            // Text is set rather than appended: AppendText scrolls to the caret, and Mono's X11
+            // driver can wait forever for the expose event of that scroll.
+            log.Text += line + Environment.NewLine;
         }
 
         public void BeginInit()
