@@ -5,7 +5,7 @@ namespace RenraviaServer;
 
 /// <summary>
 /// One in-memory SQLite database per database name, made at first use from the program's schema
-/// (002_renravia/sql/NAME.sql) and the sample rows (data/NAME.sql). All access is serialised.
+/// (renravia/sql/NAME.sql) and the sample rows (data/NAME.sql). All access is serialised.
 /// </summary>
 sealed class Databases
 {

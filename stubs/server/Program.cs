@@ -12,7 +12,7 @@ static class Program
         string root = args.Length > 0 ? args[0] : FindRoot();
         string dataDir = Path.Combine(root, "stubs", "server", "data");
         var settings = JsonDocument.Parse(File.ReadAllText(Path.Combine(dataDir, "server.json"))).RootElement;
-        var dbs = new Databases(Path.Combine(root, "002_renravia", "sql"), dataDir);
+        var dbs = new Databases(Path.Combine(root, "renravia", "sql"), dataDir);
         new TdsServer(dbs, settings.GetProperty("user").GetString(), settings.GetProperty("password").GetString())
             .Start(settings.GetProperty("sqlPort").GetInt32());
         new WebServer(dbs, settings, dataDir).Start(settings.GetProperty("webPort").GetInt32());
