@@ -12,14 +12,4 @@ namespace renravia
             callAPIClass = value;
         }
     }
-
-    /// <summary>
-    /// The same request body under the name the map forms use.
-    /// </summary>
-    public class a<T> : RequestData<T>
-    {
-        public a(T value) : base(value)
-        {
-        }
-    }
 }

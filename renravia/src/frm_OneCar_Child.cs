@@ -138,7 +138,7 @@ namespace renravia
             httpWebRequest.ContentType = "application/json";
 
             // A null number is sent as an empty string so the request body always serializes.
-            a<string> body = new a<string>(num ?? "");
+            RequestData<string> body = new RequestData<string>(num ?? "");
             string json = JsonConvert.SerializeObject(body);
             Byte[] bytes = System.Text.Encoding.UTF8.GetBytes(json);
             using (Stream stream = httpWebRequest.GetRequestStream())

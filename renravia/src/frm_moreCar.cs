@@ -491,7 +491,7 @@ namespace renravia
             request.Method = "POST";
             request.ContentType = "application/json";
 
-            var api = new a<string>(num??"");
+            var api = new RequestData<string>(num??"");
             var json = Newtonsoft.Json.JsonConvert.SerializeObject(api);
             var data = Encoding.UTF8.GetBytes(json);
 
