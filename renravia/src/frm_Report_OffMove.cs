@@ -50,7 +50,7 @@ namespace renravia
         static mshtml.IHTMLDocument2 currentDoc1 = null;
         static mshtml.IHTMLWindow2 win1 = null;
         /// <summary>
-        /// Earth radius in kilometres, so soadi2 returns kilometres.
+        /// Earth radius in kilometres, so GetDistance returns kilometres.
         /// </summary>
         const double EARTH_RADIUS = 6378.137;//地球半徑        
 
@@ -262,12 +262,12 @@ namespace renravia
                                     double Y1_Lat = double.Parse(sdr["latitude"].ToString());
                                     double Y1_Long = double.Parse(sdr["longitude"].ToString());
                                     bool ispass = false;
-                                    // A point is dropped as soon as it lies within 500 m (soadi2 gives
+                                    // A point is dropped as soon as it lies within 500 m (GetDistance gives
                                     // kilometres) of any known site. CoordLat and CoordLong must have
                                     // the same length and order.
                                     for (int i = 0; i < formTool.frm_index.CoordLat.Count; i++)
                                     {
-                                        double Y2_Lat = soadi2(Y1_Lat, Y1_Long, formTool.frm_index.CoordLat[i], formTool.frm_index.CoordLong[i]);
+                                        double Y2_Lat = GetDistance(Y1_Lat, Y1_Long, formTool.frm_index.CoordLat[i], formTool.frm_index.CoordLong[i]);
                                         if (Y2_Lat < 0.5)
                                         {
                                             ispass = true;
@@ -329,7 +329,7 @@ namespace renravia
         /// <param name="lat2"> 第二點的緯度 </param>
         /// <param name="lng2"> 第二點的經度 </param>
         /// <returns></returns>
-        public static double soadi2(double lat1, double lng1, double lat2, double lng2)
+        public static double GetDistance(double lat1, double lng1, double lat2, double lng2)
         {
             double radLat1 = rad(lat1);//緯度弧度
             double radLat2 = rad(lat2);

@@ -35,7 +35,7 @@ namespace renravia
         public List<double> CoordLat = new List<double>();
         /// <summary>
         /// Landmark radius in kilometres, divided by 1000 when loaded so it can be compared
-        /// directly with the soadi2 result.
+        /// directly with the GetDistance result.
         /// </summary>
         public List<double> CoordMeter = new List<double>();
         public List<double> CoordSpeed = new List<double>();
@@ -206,7 +206,7 @@ namespace renravia
                             CoordLong.Add(double.Parse(reader["longitude"].ToString()));
                             CoordLat.Add(double.Parse(reader["latitude"].ToString()));
                             // Converted from metres to kilometres. For example, 500 becomes 0.5,
-                            // which matches the km unit returned by soadi2.
+                            // which matches the km unit returned by GetDistance.
                             CoordMeter.Add(double.Parse(reader["meter"].ToString())/1000);
                             CoordSpeed.Add(double.Parse(reader["speed"].ToString()));
                         }
@@ -314,7 +314,7 @@ namespace renravia
         /// Great-circle (haversine) distance in kilometres between two lat/lng points, using the
         /// WGS84 equatorial radius. Note the argument order: latitude before longitude.
         /// </summary>
-        public static double soadi2(double lat1, double lng1, double lat2, double lng2)
+        public static double GetDistance(double lat1, double lng1, double lat2, double lng2)
         {
             double radLat1 = rad(lat1);
             double radLat2 = rad(lat2);
@@ -452,7 +452,7 @@ namespace renravia
                                     // 0.0423 km gives "距離X42公尺".
                                     for (int i = 0; i < CoordLat.Count; i++)
                                     {
-                                        double distance = soadi2(double.Parse(row["latitude"].ToString()), double.Parse(row["longitude"].ToString()), CoordLat[i], CoordLong[i]);
+                                        double distance = GetDistance(double.Parse(row["latitude"].ToString()), double.Parse(row["longitude"].ToString()), CoordLat[i], CoordLong[i]);
                                         if (distance < CoordMeter[i])
                                         {
                                             address = "距離" + CoordName[i] + Math.Round(distance * 1000).ToString() + "公尺";

@@ -29,7 +29,7 @@ namespace renravia
             dataGridView1.Rows.Clear();
             for (int i = 0; i < formTool.frm_index.mIMEIs.Count; i++)
             {
-                double distance = frm_index.soadi2(lat, lng, double.Parse(formTool.frm_index.mLat[i]), double.Parse(formTool.frm_index.mLong[i]));
+                double distance = frm_index.GetDistance(lat, lng, double.Parse(formTool.frm_index.mLat[i]), double.Parse(formTool.frm_index.mLong[i]));
                 dataGridView1.Rows.Add(formTool.frm_index.mIMEIs[i], distance, formTool.frm_index.mAddress[i]);
             }
         }

@@ -28,7 +28,7 @@ namespace renravia
     {
         SqlServer ss = new SqlServer();
         /// <summary>
-        /// Earth radius in kilometres, so soadi2 returns kilometres.
+        /// Earth radius in kilometres, so GetDistance returns kilometres.
         /// </summary>
         private const double EARTH_RADIUS = 6378.137;
         private string apiUri = ConfigurationManager.AppSettings["Api"];
@@ -285,7 +285,7 @@ namespace renravia
                                             // Distance is in kilometres and is compared directly
                                             // against CoordMeter[k]. A latitude or longitude that does
                                             // not parse throws and skips the rest of this vehicle.
-                                            double distance = soadi2(double.Parse(reader["latitude"].ToString()), double.Parse(reader["longitude"].ToString()), formTool.frm_index.CoordLat[k], formTool.frm_index.CoordLong[k]);
+                                            double distance = GetDistance(double.Parse(reader["latitude"].ToString()), double.Parse(reader["longitude"].ToString()), formTool.frm_index.CoordLat[k], formTool.frm_index.CoordLong[k]);
                                             if (distance < formTool.frm_index.CoordMeter[k])
                                             {
                                                 double.TryParse(reader["Direct"].ToString(), out direct);
@@ -794,7 +794,7 @@ namespace renravia
         /// <param name="lat2"></param>
         /// <param name="lng2"></param>
         /// <returns></returns>
-        public static double soadi2(double lat1, double lng1, double lat2, double lng2)
+        public static double GetDistance(double lat1, double lng1, double lat2, double lng2)
         {
             double radLat1 = rad(lat1);
             double radLat2 = rad(lat2);

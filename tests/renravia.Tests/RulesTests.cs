@@ -14,9 +14,9 @@ namespace renravia.Tests
         [Fact]
         public void DistanceIsHaversineKilometresRoundedToFourPlaces()
         {
-            Assert.Equal(0, frm_index.soadi2(25.0478, 121.5170, 25.0478, 121.5170));
-            Assert.Equal(111.3195, frm_index.soadi2(0, 0, 1, 0));
-            Assert.Equal(frm_index.soadi2(25.0, 121.5, 25.1, 121.6), frm_index.soadi2(25.1, 121.6, 25.0, 121.5));
+            Assert.Equal(0, frm_index.GetDistance(25.0478, 121.5170, 25.0478, 121.5170));
+            Assert.Equal(111.3195, frm_index.GetDistance(0, 0, 1, 0));
+            Assert.Equal(frm_index.GetDistance(25.0, 121.5, 25.1, 121.6), frm_index.GetDistance(25.1, 121.6, 25.0, 121.5));
         }
 
         [Fact]
