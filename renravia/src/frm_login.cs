@@ -61,7 +61,7 @@ namespace renravia
 
 
 
-        int nnn = 1;
+        int loadingStep = 1;
         public frm_login()
         {
             InitializeComponent();
@@ -332,9 +332,9 @@ namespace renravia
 
         private void timer_loading_Tick(object sender, EventArgs e)
         {
-            progressBar1.Value = nnn + 4;
+            progressBar1.Value = loadingStep + 4;
             Thread.Sleep(1);
-            if (nnn >= 5)
+            if (loadingStep >= 5)
             {
                 timer_loading.Enabled = false;
                 panel_loading.Visible = false;
@@ -342,7 +342,7 @@ namespace renravia
                 formTool.frm_index.WindowState = FormWindowState.Maximized;
                 openMessage();
             }
-            nnn++;
+            loadingStep++;
         }
 
         private void openMessage()
