@@ -20,16 +20,16 @@ namespace renravia
     [System.Runtime.InteropServices.ComVisible(true)]
     public partial class frm_AllCar : Form
     {
-        private int dgvSelectIndex = new int();
+        private int dgvSelectIndex;
         /// <summary>
         /// This is the number of landmark entries at the head of cb_coorfen, set in init.
         /// </summary>
-        private int coordselLen = new int();
+        private int coordselLen;
         private string apiUri = ConfigurationManager.AppSettings["Api"];
         /// <summary>
         /// This holds one show/hide flag per vehicle index, kept across grid rebuilds.
         /// </summary>
-        private List<bool> showb = new List<bool>();
+        private List<bool> showCar = new List<bool>();
         /// <summary>
         /// This holds the last two-character status per vehicle index, used to spot status changes.
         /// </summary>
@@ -43,19 +43,19 @@ namespace renravia
         private MenuItem menuitem1 = new MenuItem("開啟影像");
         private MenuItem menuitem2 = new MenuItem("關閉影像");
         private int selRightDown;
-        private int xxx;
-        private int yyy;
-        private List<ar> lar = new List<ar>();
+        private int mouseX;
+        private int mouseY;
+        private List<AreaRow> areas = new List<AreaRow>();
         /// <summary>
         /// This holds one row of the area table, with coordinates kept as text and parsed only by
         /// JsNum.
         /// </summary>
-        class ar
+        class AreaRow
         {
             public string name { get; set; }
             public string lat { get; set; }
             public string lng { get; set; }
-            public ar(string name, string lat, string lng)
+            public AreaRow(string name, string lat, string lng)
             {
                 this.name = name;
                 this.lat = lat;
@@ -149,7 +149,7 @@ namespace renravia
                 {
                     // Names and coordinates go through JsStr, so quotes or backslashes in them
                     // cannot break the script text. Longitude is passed before latitude here.
-                    webView21.ExecuteScriptAsync("CoordDate(\"" + (1).ToString() + "\", " + JsStr(formTool.frm_index.CoordName[i]) + ", " + JsStr(formTool.frm_index.CoordLong[i]) + ", " + JsStr(formTool.frm_index.CoordLat[i]) + ",\"Remark\",\"1\"," + i.ToString() + ")");
+                    webView21.ExecuteScriptAsync("CoordDate(\"1\", " + JsStr(formTool.frm_index.CoordName[i]) + ", " + JsStr(formTool.frm_index.CoordLong[i]) + ", " + JsStr(formTool.frm_index.CoordLat[i]) + ",\"Remark\",\"1\"," + i.ToString() + ")");
                 }
                 webView21.ExecuteScriptAsync("ToMyLatLng()");
                 webView21.ExecuteScriptAsync("getmap()");
@@ -187,7 +187,7 @@ namespace renravia
         }
         /// <summary>
         /// This rebuilds every row from the frm_index lists, one row per vehicle by index. The grid
-        /// rows, showb and carInfo all rely on that same index order.
+        /// rows, showCar and carInfo all rely on that same index order.
         /// </summary>
         public void upList()
         {
@@ -207,7 +207,7 @@ namespace renravia
                 for (int i = 0; i < formTool.frm_index.mIMEIs.Count; i++)
                 {
                     string txt = "";
-                    string abc = "";
+                    string iconName = "";
                     // Only the first two characters of the status are compared. For example, a
                     // status starting with "怠速" matches the idle branch whatever follows it.
                     if (formTool.frm_index.mCond[i].Length > 2)
@@ -220,31 +220,31 @@ namespace renravia
                     }
                     if (txt == "行駛")
                     {
-                        abc = "ALL01";
+                        iconName = "ALL01";
                     }
                     else if (txt == "怠速" || txt == "停留")
                     {
-                        abc = "ALL02";
+                        iconName = "ALL02";
                     }
                     else if (txt == "超速")
                     {
-                        abc = "ALL03";
+                        iconName = "ALL03";
                     }
                     else if (txt == "熄火")
                     {
-                        abc = "ALL04";
+                        iconName = "ALL04";
                     }
                     else if (txt == "停車")
                     {
-                        abc = "ALL06";
+                        iconName = "ALL06";
                     }
                     else if (txt == "失聯")
                     {
-                        abc = "ALL05";
+                        iconName = "ALL05";
                     }
                     else
                     {
-                        abc = "ALL05";
+                        iconName = "ALL05";
                     }
                     if (bfirst)
                     {
@@ -267,8 +267,7 @@ namespace renravia
                     }
                     // A new Bitmap is loaded from the images folder for each row on every refresh,
                     // and released on the next. The same image fills both image columns.
-                    Bitmap bmp = new Bitmap(Path.Combine(Application.StartupPath, "images", abc + ".png"));
-                    Image img = (Image)bmp;
+                    Image img = new Bitmap(Path.Combine(Application.StartupPath, "images", iconName + ".png"));
                     string stemp = formTool.frm_index.mIMEIArray[i];
                     // When the two identifiers differ, the shown ID becomes "mIMEIs(mIMEIArray)".
                     // menuitem1_Click splits on '(' to get the mIMEIs part back.
@@ -276,15 +275,15 @@ namespace renravia
                     {
                         stemp = formTool.frm_index.mIMEIs[i] + "(" + formTool.frm_index.mIMEIArray[i] + ")";
                     }
-                    // showb only ever grows, so a hidden/shown choice survives refreshes as long
+                    // showCar only ever grows, so a hidden/shown choice survives refreshes as long
                     // as vehicle indexes stay put.
-                    if (i + 1 > showb.Count)
+                    if (i + 1 > showCar.Count)
                     {
-                        showb.Add(true);
+                        showCar.Add(true);
                     }
                     // Values must follow the designer column order. Cell 3 is the shown ID that
                     // the context menu reads back.
-                    dgvALL.Rows.Add(new object[] { showb[i], img, img, stemp, formTool.frm_index.mDrive[i] + " " + formTool.frm_index.mDriveTel[i], formTool.frm_index.mdate[i], formTool.frm_index.mAddress[i], formTool.frm_index.mSpeed[i], formTool.frm_index.mVol[i], "定位", formTool.frm_index.mCond[i], formTool.frm_index.mDir[i], formTool.frm_index.mIMEIArray[i], formTool.frm_index.mLong[i], formTool.frm_index.mLat[i], formTool.frm_index.mSatellites[i], formTool.frm_index.mTemperature[i] });
+                    dgvALL.Rows.Add(new object[] { showCar[i], img, img, stemp, formTool.frm_index.mDrive[i] + " " + formTool.frm_index.mDriveTel[i], formTool.frm_index.mdate[i], formTool.frm_index.mAddress[i], formTool.frm_index.mSpeed[i], formTool.frm_index.mVol[i], "定位", formTool.frm_index.mCond[i], formTool.frm_index.mDir[i], formTool.frm_index.mIMEIArray[i], formTool.frm_index.mLong[i], formTool.frm_index.mLat[i], formTool.frm_index.mSatellites[i], formTool.frm_index.mTemperature[i] });
                 }
                 int msgcnt = formTool.frm_index.AllCarMsg.Count();
                 for (int i = 0; i < msgcnt; i++)
@@ -475,8 +474,8 @@ namespace renravia
                         { w = "48"; }
                     }
                     // w is inserted without quotes, so it reaches the script as a number literal.
-                    // Only showb's state is passed as the string "True"/"False".
-                    webView21.ExecuteScriptAsync("AddData(" + JsStr(formTool.frm_index.mLat[i] + "," + formTool.frm_index.mLong[i]) + "," + JsStr(formTool.frm_index.mIMEIs[i] + " " + formTool.frm_index.mCond[i]) + "," + i.ToString() + "," + w + ",\"labels\"," + JsStr(texts) + ",\"" + showb[i].ToString() + "\")");
+                    // Only showCar's state is passed as the string "True"/"False".
+                    webView21.ExecuteScriptAsync("AddData(" + JsStr(formTool.frm_index.mLat[i] + "," + formTool.frm_index.mLong[i]) + "," + JsStr(formTool.frm_index.mIMEIs[i] + " " + formTool.frm_index.mCond[i]) + "," + i.ToString() + "," + w + ",\"labels\"," + JsStr(texts) + ",\"" + showCar[i].ToString() + "\")");
                 }
                 // With a focused vehicle the map centres on it on every call. Otherwise it returns
                 // to the overall view. mapok records which mode is active.
@@ -701,18 +700,18 @@ namespace renravia
             if (dgvALL.RowCount < 1)
                 return;
             dgvSelectIndex = dgvALL.CurrentRow.Index;
-            // The grid is ReadOnly, so the check box in column 0 is toggled here by hand. showb is
+            // The grid is ReadOnly, so the check box in column 0 is toggled here by hand. showCar is
             // kept in step so the next SetMarkAll hides or shows the marker.
             if (e.ColumnIndex == 0 && e.RowIndex >= 0)//顯示隱藏
             {
                 if ((bool)dgvALL.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == true)
                 {
-                    showb[e.RowIndex] = false;
+                    showCar[e.RowIndex] = false;
                     dgvALL.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = false;
                 }
                 else
                 {
-                    showb[e.RowIndex] = true;
+                    showCar[e.RowIndex] = true;
                     dgvALL.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = true;
                 }
             }
@@ -776,19 +775,19 @@ namespace renravia
                 {
                     return;
                 }
-                int chanelnnt = int.Parse(chanel);
+                int channelCount = int.Parse(chanel);
                 // More than 4 channels use layout 3, and 1 to 4 channels use layout 2. Channel i
                 // plays in window i.
-                if (chanelnnt > 4)
+                if (channelCount > 4)
                 {
                     axCMSV6OCX1.CtlLayout = 3;
                 }
-                else if (chanelnnt > 0)
+                else if (channelCount > 0)
                 {
                     axCMSV6OCX1.CtlLayout = 2;
                 }
                 string cTel1 = formTool.frm_index.mIMEIArray[sIMEIIndex];
-                for (int i = 0; i < chanelnnt; i++)
+                for (int i = 0; i < channelCount; i++)
                 {
                     axCMSV6OCX1.ServerIP = formTool.frm_index.mIP[sIMEIIndex];
                     axCMSV6OCX1.ServerPort = int.Parse(formTool.frm_index.mPort[sIMEIIndex]);
@@ -833,14 +832,14 @@ namespace renravia
                     {
                         using (SqlDataReader dr = cmd.ExecuteReader())
                         {
-                            lar.Clear();
+                            areas.Clear();
                             while (dr.Read())
                             {
                                 // Columns are read by position: 1 is the name, 2 is lat and 3 is
-                                // lng. lar and cb_coord are filled in the same order, so their
+                                // lng. areas and cb_coord are filled in the same order, so their
                                 // indexes match.
-                                lar.Add(
-                                     new ar(dr[1].ToString(),
+                                areas.Add(
+                                     new AreaRow(dr[1].ToString(),
                                      dr[2].ToString(),
                                      dr[3].ToString()
                                      ));
@@ -869,9 +868,8 @@ namespace renravia
             if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
             {
                 selRightDown = e.RowIndex;
-                int x = this.Height - dgvALL.Height;
                 // The menu opens at the point saved by dgvALL_MouseDown, in grid coordinates.
-                menu.Show(dgvALL, new Point(xxx, yyy));
+                menu.Show(dgvALL, new Point(mouseX, mouseY));
             }
         }
 
@@ -907,8 +905,8 @@ namespace renravia
         }
         private void dgvALL_MouseDown(object sender, MouseEventArgs e)
         {
-            xxx = e.X;
-            yyy = e.Y;
+            mouseX = e.X;
+            mouseY = e.Y;
         }
 
         private void cb_coorfen_SelectedIndexChanged(object sender, EventArgs e)
@@ -968,11 +966,11 @@ namespace renravia
         private void Cb_coord_SelectedIndexChanged(object sender, EventArgs e)
         {
             int index = cb_coord.SelectedIndex;
-            // Index 0 (the first area row) is ignored. Other indexes line up with lar because both
+            // Index 0 (the first area row) is ignored. Other indexes line up with areas because both
             // were filled together in selarea.
             if (index == 0) return;
             webView21.ExecuteScriptAsync("setZoom(14)");
-            webView21.ExecuteScriptAsync(string.Format("setLatLng({0},{1})", JsNum(lar[index].lat), JsNum(lar[index].lng)));
+            webView21.ExecuteScriptAsync(string.Format("setLatLng({0},{1})", JsNum(areas[index].lat), JsNum(areas[index].lng)));
         }
         /// <summary>
         /// This is public so the map page can set mapok through webBrowserObj.
