@@ -186,7 +186,7 @@ namespace renravia
             this.Name = "frm_OneCar_Child";
             this.Text = "子視窗";
             this.Load += new System.EventHandler(this.frm_OneCar_Child_Load);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frm_moreCar_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frm_OneCar_Child_FormClosing);
             this.Pnl_MoreCar_.ResumeLayout(false);
             this.pnl_map_01.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.webView21)).EndInit();

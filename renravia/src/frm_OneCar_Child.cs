@@ -78,7 +78,7 @@ namespace renravia
             }
         }
 
-        private void frm_moreCar_Activated(object sender, EventArgs e)
+        private void frm_OneCar_Child_Activated(object sender, EventArgs e)
         {
         }
         //設map參數陣列
@@ -163,7 +163,6 @@ namespace renravia
         //MAP 初始設定
         public void CarsMap()
         {
-            int n = 1;
             for (int i = 1; i <= 1; i++)
             {
                
@@ -613,21 +612,21 @@ namespace renravia
                 string Area = formTool.frm_index.mAddress[EMNum];
                 // An empty voltage is shown as "-".
                 string volt = formTool.frm_index.mVol[EMNum]; if (volt == "") volt = "-";
-                string pay = "";
+                string power = "";
                 // Power reads off (關閉) only for the full state text 熄火 or 失聯; every other state
                 // reads on (開啟).
                 if (formTool.frm_index.mCond[EMNum] == "熄火" || formTool.frm_index.mCond[EMNum] == "失聯")
                 {
-                    pay = "關閉";
+                    power = "關閉";
                 }
                 else
                 {
-                    pay = "開啟";
+                    power = "開啟";
                 }
                 txt_area[Num].Text = GetArea(Area) + " 速度:" +
                                                 formTool.frm_index.mSpeed[EMNum] +
                                                 " 電壓:" + volt +
-                                                " 電源:" + pay +
+                                                " 電源:" + power +
                                                 " 狀態:" + formTool.frm_index.mCond[EMNum];
             }
             catch (Exception ex)
@@ -659,12 +658,12 @@ namespace renravia
             string area = Area;
             string res = "";
             //2021-6-30 DB 新增第2個地址 只有第1個地址才要只取字串:XX區
-            int Ineed = Area.IndexOf(',');
+            int commaIndex = Area.IndexOf(',');
             // Only the part before the first comma is used, since the field may hold a second
             // address.
-            if (Ineed != -1)
+            if (commaIndex != -1)
             {
-                Area = Area.Substring(0, Ineed);//取得第1地址
+                Area = Area.Substring(0, commaIndex);//取得第1地址
             }
             // The text after 灣 is searched for the first suffix in this order; for 台 the suffix
             // itself is dropped.
@@ -758,7 +757,7 @@ namespace renravia
             cb_list_car1.Text = "";
         }
         //關閉本視窗
-        private void frm_moreCar_FormClosing(object sender, FormClosingEventArgs e)
+        private void frm_OneCar_Child_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Dispose runs inside FormClosing, before the close has finished. As the single-car MDI
             // child (formTool.frm_OneCar), the shared reference is cleared too.
