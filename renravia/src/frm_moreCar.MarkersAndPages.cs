@@ -114,7 +114,7 @@ namespace renravia
                     // MAP1 takes "longitude,latitude" and the bare IMEI. The other branch sends
                     // "latitude,longitude" with HTML content, so the coordinate order must stay
                     // matched to each map page.
-                    _ = webview2[Num].ExecuteScriptAsync("AddData(\"" + EscapeJs(formTool.frm_index.mLong[EMNum] + "," + formTool.frm_index.mLat[EMNum]) + "\",\"" + EscapeJs(formTool.frm_index.mIMEIs[EMNum]) + "\"," + 0 + "," + dirIcon + ")");
+                    webview2[Num].ExecuteScriptAsync("AddData(\"" + EscapeJs(formTool.frm_index.mLong[EMNum] + "," + formTool.frm_index.mLat[EMNum]) + "\",\"" + EscapeJs(formTool.frm_index.mIMEIs[EMNum]) + "\"," + 0 + "," + dirIcon + ")");
                 }
                 else
                 {
@@ -123,24 +123,24 @@ namespace renravia
                     // Each field is HTML-encoded because it becomes markup in the info window. The
                     // whole block is then escaped again by EscapeJs, because it goes inside a
                     // script string literal.
-                    _ = carinfo.Append("<fieldset style='border:0'>" + WebUtility.HtmlEncode(formTool.frm_index.mIMEIs[EMNum]));
+                    carinfo.Append("<fieldset style='border:0'>" + WebUtility.HtmlEncode(formTool.frm_index.mIMEIs[EMNum]));
                     // dict_State flags switch each info line on only when the value is exactly
                     // "1". A missing key leaves condition_ null, and that line is skipped.
-                    _ = ScratchPad.dict_State.TryGetValue("State", out condition_);
-                    if (condition_ == "1") { _ = carinfo.Append("　" + WebUtility.HtmlEncode(formTool.frm_index.mCond[EMNum])); }
-                    _ = ScratchPad.dict_State.TryGetValue("Drive", out condition_);
-                    if (condition_ == "1") { _ = carinfo.Append("<br>司機:" + WebUtility.HtmlEncode(formTool.frm_index.mDrive[EMNum])); }
-                    _ = ScratchPad.dict_State.TryGetValue("Address", out condition_);
-                    if (condition_ == "1") { _ = carinfo.Append("<br>地址:" + WebUtility.HtmlEncode(formTool.frm_index.mAddress[EMNum])); }
-                    _ = ScratchPad.dict_State.TryGetValue("Speed", out condition_);
-                    if (condition_ == "1") { _ = carinfo.Append("<br>速度:" + WebUtility.HtmlEncode(formTool.frm_index.mSpeed[EMNum])); }
-                    _ = ScratchPad.dict_State.TryGetValue("Temperature", out condition_);
+                    ScratchPad.dict_State.TryGetValue("State", out condition_);
+                    if (condition_ == "1") { carinfo.Append("　" + WebUtility.HtmlEncode(formTool.frm_index.mCond[EMNum])); }
+                    ScratchPad.dict_State.TryGetValue("Drive", out condition_);
+                    if (condition_ == "1") { carinfo.Append("<br>司機:" + WebUtility.HtmlEncode(formTool.frm_index.mDrive[EMNum])); }
+                    ScratchPad.dict_State.TryGetValue("Address", out condition_);
+                    if (condition_ == "1") { carinfo.Append("<br>地址:" + WebUtility.HtmlEncode(formTool.frm_index.mAddress[EMNum])); }
+                    ScratchPad.dict_State.TryGetValue("Speed", out condition_);
+                    if (condition_ == "1") { carinfo.Append("<br>速度:" + WebUtility.HtmlEncode(formTool.frm_index.mSpeed[EMNum])); }
+                    ScratchPad.dict_State.TryGetValue("Temperature", out condition_);
                     // The temperature line is added only when a reading exists, so vehicles
                     // without a sensor show no empty label.
-                    if (condition_ == "1" && formTool.frm_index.mTemperature[EMNum] != "") { _ = carinfo.Append("<br>溫度:" + WebUtility.HtmlEncode(formTool.frm_index.mTemperature[EMNum])); }
-                    _ = carinfo.Append("</fieldset>");
-                    _ = webview2[Num].ExecuteScriptAsync("AddData(\"" + EscapeJs(formTool.frm_index.mLat[EMNum] + "," + formTool.frm_index.mLong[EMNum]) + "\",\"" + EscapeJs(carinfo.ToString()) + "\"," + 0 + "," + dirIcon + ",\"labels\",\"" + texts + "\")");
-                    _ = webview2[Num].ExecuteScriptAsync("setInfoWindow(" + chk_info.Checked.ToString().ToLower() + ")");
+                    if (condition_ == "1" && formTool.frm_index.mTemperature[EMNum] != "") { carinfo.Append("<br>溫度:" + WebUtility.HtmlEncode(formTool.frm_index.mTemperature[EMNum])); }
+                    carinfo.Append("</fieldset>");
+                    webview2[Num].ExecuteScriptAsync("AddData(\"" + EscapeJs(formTool.frm_index.mLat[EMNum] + "," + formTool.frm_index.mLong[EMNum]) + "\",\"" + EscapeJs(carinfo.ToString()) + "\"," + 0 + "," + dirIcon + ",\"labels\",\"" + texts + "\")");
+                    webview2[Num].ExecuteScriptAsync("setInfoWindow(" + chk_info.Checked.ToString().ToLower() + ")");
                 }
                 if (frmNewOpen)
                 {
@@ -168,10 +168,10 @@ namespace renravia
                 if (formTool.frm_index.mCond[EMNum] == "熄火" || formTool.frm_index.mCond[EMNum] == "失聯") { cond = "關閉"; }
                 else { cond = "開啟"; }
                 StringBuilder content = new StringBuilder();
-                _ = content.Append(GetArea(address) + " 速度:" + formTool.frm_index.mSpeed[EMNum]);
-                if (vol != "") { _ = content.Append(" 電壓:" + vol); }
-                if (formTool.frm_index.mTemperature[EMNum] != "") { _ = content.Append(" 溫度:" + formTool.frm_index.mTemperature[EMNum]); }
-                _ = content.Append("  " + formTool.frm_index.mCond[EMNum]);
+                content.Append(GetArea(address) + " 速度:" + formTool.frm_index.mSpeed[EMNum]);
+                if (vol != "") { content.Append(" 電壓:" + vol); }
+                if (formTool.frm_index.mTemperature[EMNum] != "") { content.Append(" 溫度:" + formTool.frm_index.mTemperature[EMNum]); }
+                content.Append("  " + formTool.frm_index.mCond[EMNum]);
                 txt_area[Num].Text = content.ToString();
             }
             catch (Exception)
@@ -190,13 +190,13 @@ namespace renravia
                 int Num = int.Parse(data[1]);
                 // WebView2 calls are marshalled to the UI thread through Invoke, because the
                 // control belongs to that thread.
-                _ = this.Invoke(new Action(() =>
+                this.Invoke(new Action(() =>
                 {
                     if (ScratchPad.setMAP != "Map2")
                     {
-                        _ = webview2[Num].ExecuteScriptAsync("MarkStart()");
-                        _ = webview2[Num].ExecuteScriptAsync("Place(0)");
-                        _ = webview2[Num].ExecuteScriptAsync("setZoom(" + setzoom + ")");
+                        webview2[Num].ExecuteScriptAsync("MarkStart()");
+                        webview2[Num].ExecuteScriptAsync("Place(0)");
+                        webview2[Num].ExecuteScriptAsync("setZoom(" + setzoom + ")");
                     }
                 }));
                 Application.DoEvents();
@@ -212,9 +212,9 @@ namespace renravia
             {
                 if (c == '\\' || c == '"' || c == '\'' || c < 0x20 || c == '<' || c == '>' || c == '&' || c == '\u2028' || c == '\u2029')
                 {
-                    _ = sb.Append("\\u" + ((int)c).ToString("x4"));
+                    sb.Append("\\u" + ((int)c).ToString("x4"));
                 }
-                else { _ = sb.Append(c); }
+                else { sb.Append(c); }
             }
             return sb.ToString();
         }
@@ -244,8 +244,8 @@ namespace renravia
         {
             string testAddress = Area;
             string address = "";
-            int removePhoto = Area.IndexOf(',');
-            if (removePhoto != -1) { Area = Area.Substring(0, removePhoto); }
+            int commaIndex = Area.IndexOf(',');
+            if (commaIndex != -1) { Area = Area.Substring(0, commaIndex); }
             int startGetAdd = Area.IndexOf('灣');
             if (startGetAdd != -1)
             {
@@ -298,7 +298,7 @@ namespace renravia
             else { MaxPage = (formTool.frm_index.mIMEIs.Count / ScratchPad.MapType) + 1; }
             txt_P_page.Text = Page + " / " + MaxPage;
             com_page.Items.Clear();
-            for (int i = 0; i < MaxPage; i++) { _ = com_page.Items.Add((i + 1).ToString()); }
+            for (int i = 0; i < MaxPage; i++) { com_page.Items.Add((i + 1).ToString()); }
             if (!frmNewOpen)
             {
                 // If the current page text is past the new page count or is not a number, the
@@ -333,49 +333,49 @@ namespace renravia
         public void comBoxUP()
         {
             // Every list starts with a blank item, so vehicle i in mIMEIs sits at item i + 1.
-            _ = cb_list_car1.Items.Add("");
-            _ = cb_list_car2.Items.Add("");
-            _ = cb_list_car3.Items.Add("");
-            _ = cb_list_car4.Items.Add("");
-            _ = cb_list_car5.Items.Add("");
-            _ = cb_list_car6.Items.Add("");
-            _ = cb_list_car7.Items.Add("");
-            _ = cb_list_car8.Items.Add("");
-            _ = cb_list_car9.Items.Add("");
-            _ = cb_list_car10.Items.Add("");
-            _ = cb_list_car11.Items.Add("");
-            _ = cb_list_car12.Items.Add("");
-            _ = cb_list_car13.Items.Add("");
-            _ = cb_list_car14.Items.Add("");
-            _ = cb_list_car15.Items.Add("");
-            _ = cb_list_car16.Items.Add("");
-            _ = cb_list_car17.Items.Add("");
-            _ = cb_list_car18.Items.Add("");
-            _ = cb_list_car19.Items.Add("");
-            _ = cb_list_car20.Items.Add("");
+            cb_list_car1.Items.Add("");
+            cb_list_car2.Items.Add("");
+            cb_list_car3.Items.Add("");
+            cb_list_car4.Items.Add("");
+            cb_list_car5.Items.Add("");
+            cb_list_car6.Items.Add("");
+            cb_list_car7.Items.Add("");
+            cb_list_car8.Items.Add("");
+            cb_list_car9.Items.Add("");
+            cb_list_car10.Items.Add("");
+            cb_list_car11.Items.Add("");
+            cb_list_car12.Items.Add("");
+            cb_list_car13.Items.Add("");
+            cb_list_car14.Items.Add("");
+            cb_list_car15.Items.Add("");
+            cb_list_car16.Items.Add("");
+            cb_list_car17.Items.Add("");
+            cb_list_car18.Items.Add("");
+            cb_list_car19.Items.Add("");
+            cb_list_car20.Items.Add("");
             int longIMEILenNum = 0;
             for (int i = 0; i < formTool.frm_index.mIMEIs.Count; i++)
             {
-                _ = cb_list_car1.Items.Add(formTool.frm_index.mIMEIs[i]);
-                _ = cb_list_car2.Items.Add(formTool.frm_index.mIMEIs[i]);
-                _ = cb_list_car3.Items.Add(formTool.frm_index.mIMEIs[i]);
-                _ = cb_list_car4.Items.Add(formTool.frm_index.mIMEIs[i]);
-                _ = cb_list_car5.Items.Add(formTool.frm_index.mIMEIs[i]);
-                _ = cb_list_car6.Items.Add(formTool.frm_index.mIMEIs[i]);
-                _ = cb_list_car7.Items.Add(formTool.frm_index.mIMEIs[i]);
-                _ = cb_list_car8.Items.Add(formTool.frm_index.mIMEIs[i]);
-                _ = cb_list_car9.Items.Add(formTool.frm_index.mIMEIs[i]);
-                _ = cb_list_car10.Items.Add(formTool.frm_index.mIMEIs[i]);
-                _ = cb_list_car11.Items.Add(formTool.frm_index.mIMEIs[i]);
-                _ = cb_list_car12.Items.Add(formTool.frm_index.mIMEIs[i]);
-                _ = cb_list_car13.Items.Add(formTool.frm_index.mIMEIs[i]);
-                _ = cb_list_car14.Items.Add(formTool.frm_index.mIMEIs[i]);
-                _ = cb_list_car15.Items.Add(formTool.frm_index.mIMEIs[i]);
-                _ = cb_list_car16.Items.Add(formTool.frm_index.mIMEIs[i]);
-                _ = cb_list_car17.Items.Add(formTool.frm_index.mIMEIs[i]);
-                _ = cb_list_car18.Items.Add(formTool.frm_index.mIMEIs[i]);
-                _ = cb_list_car19.Items.Add(formTool.frm_index.mIMEIs[i]);
-                _ = cb_list_car20.Items.Add(formTool.frm_index.mIMEIs[i]);
+                cb_list_car1.Items.Add(formTool.frm_index.mIMEIs[i]);
+                cb_list_car2.Items.Add(formTool.frm_index.mIMEIs[i]);
+                cb_list_car3.Items.Add(formTool.frm_index.mIMEIs[i]);
+                cb_list_car4.Items.Add(formTool.frm_index.mIMEIs[i]);
+                cb_list_car5.Items.Add(formTool.frm_index.mIMEIs[i]);
+                cb_list_car6.Items.Add(formTool.frm_index.mIMEIs[i]);
+                cb_list_car7.Items.Add(formTool.frm_index.mIMEIs[i]);
+                cb_list_car8.Items.Add(formTool.frm_index.mIMEIs[i]);
+                cb_list_car9.Items.Add(formTool.frm_index.mIMEIs[i]);
+                cb_list_car10.Items.Add(formTool.frm_index.mIMEIs[i]);
+                cb_list_car11.Items.Add(formTool.frm_index.mIMEIs[i]);
+                cb_list_car12.Items.Add(formTool.frm_index.mIMEIs[i]);
+                cb_list_car13.Items.Add(formTool.frm_index.mIMEIs[i]);
+                cb_list_car14.Items.Add(formTool.frm_index.mIMEIs[i]);
+                cb_list_car15.Items.Add(formTool.frm_index.mIMEIs[i]);
+                cb_list_car16.Items.Add(formTool.frm_index.mIMEIs[i]);
+                cb_list_car17.Items.Add(formTool.frm_index.mIMEIs[i]);
+                cb_list_car18.Items.Add(formTool.frm_index.mIMEIs[i]);
+                cb_list_car19.Items.Add(formTool.frm_index.mIMEIs[i]);
+                cb_list_car20.Items.Add(formTool.frm_index.mIMEIs[i]);
                 // Tracks the longest IMEI. On equal lengths the first one found is kept.
                 if (formTool.frm_index.mIMEIs[i].Length > formTool.frm_index.mIMEIs[longIMEILenNum].Length) { longIMEILenNum = i; }
             }
@@ -505,7 +505,7 @@ namespace renravia
             }
             catch (Exception ex)
             {
-                _ = MessageBox.Show(ex.ToString());
+                MessageBox.Show(ex.ToString());
                 textBox1.Text = "查無地址資料";
                 return;
             }
@@ -584,7 +584,7 @@ namespace renravia
                     // grid are updated.
                     for (int i = 1; i < ScratchPad.MapType + 1; i++)
                     {
-                        _ = webview2[i].ExecuteScriptAsync("setkmlLayerC()");
+                        webview2[i].ExecuteScriptAsync("setkmlLayerC()");
                     }
 
                 }
@@ -592,7 +592,7 @@ namespace renravia
                 {
                     for (int i = 1; i < ScratchPad.MapType + 1; i++)
                     {
-                        _ = webview2[i].ExecuteScriptAsync("setkmlLayer()");
+                        webview2[i].ExecuteScriptAsync("setkmlLayer()");
                     }
                 }
             }
@@ -622,7 +622,7 @@ namespace renravia
                 {
                     // The fence layer uses the fixed slots 1 to 16 regardless of MapType, so every
                     // pane gets the fences.
-                    for (int i = 0; i < 16; i++) { _ = webview2[i + 1].ExecuteScriptAsync("ClsData()"); }
+                    for (int i = 0; i < 16; i++) { webview2[i + 1].ExecuteScriptAsync("ClsData()"); }
                     for (int j = 0; j < formTool.frm_index.FenceLatlng.Count(); j++)
                     {
                         for (int i = 1; i < 17; i++)
@@ -638,14 +638,14 @@ namespace renravia
                             {
                                 if (double.TryParse(FenceData[xsit], NumberStyles.Float, CultureInfo.InvariantCulture, out _) && double.TryParse(FenceData[ysit], NumberStyles.Float, CultureInfo.InvariantCulture, out _))
                                 {
-                                    _ = webview2[i].ExecuteScriptAsync("addFence1(" + (1).ToString() + "," + FenceData[xsit] + "," + FenceData[ysit] + ")");
+                                    webview2[i].ExecuteScriptAsync("addFence1(1," + FenceData[xsit] + "," + FenceData[ysit] + ")");
                                 }
                                 ysit += 2;
                                 xsit += 2;
                             }
                             // addFence2 is called once per fence on each map, after all of its
                             // points were added, to finish that fence.
-                            _ = webview2[i].ExecuteScriptAsync("addFence2()");
+                            webview2[i].ExecuteScriptAsync("addFence2()");
                         }
                     }
                 }

@@ -336,7 +336,7 @@ namespace renravia
             string s = cb_group.Text;
             int j = 0;
             int num = 0;
-            int img = 0;
+            int otherCount = 0;
             // Each matching index i in mGroup is stored as a vehicle index. This assumes mGroup
             // and mIMEIs share the same ordering, since upMoreMap later uses these values to index
             // mIMEIs.
@@ -357,7 +357,7 @@ namespace renravia
                     }
                 }
                 else
-                    img++;
+                    otherCount++;
             }
             //計算有幾頁
             
@@ -380,7 +380,7 @@ namespace renravia
             // The slots after the group's entries are padded with "" (one for each non-matching
             // vehicle) so upMoreMap skips them instead of showing stale selections from an earlier
             // group.
-            for (int i = 0; i < img; i++)
+            for (int i = 0; i < otherCount; i++)
             {
                 web[num++] = "";
             }

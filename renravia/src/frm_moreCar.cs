@@ -232,9 +232,9 @@ namespace renravia
         {
             try
             {
-                if (File.Exists((Application.StartupPath).ToString() + "\\Set\\more_record.ini"))
+                if (File.Exists(Application.StartupPath + "\\Set\\more_record.ini"))
                 {
-                    string[] textstemp = File.ReadAllLines((Application.StartupPath).ToString() + "\\Set\\more_record.ini");
+                    string[] textstemp = File.ReadAllLines(Application.StartupPath + "\\Set\\more_record.ini");
                     // Only the first line is used, as one comma-separated record. An empty file
                     // makes textstemp[0] throw, and the exception is caught below.
                     carRecord = textstemp[0].Split(',');
@@ -242,9 +242,9 @@ namespace renravia
                     rdLog = true;
                 }
 
-                if (File.Exists((Application.StartupPath).ToString() + "\\Set\\MoreWindow.ini"))
+                if (File.Exists(Application.StartupPath + "\\Set\\MoreWindow.ini"))
                 {
-                    string[] textstemp = File.ReadAllLines((Application.StartupPath).ToString() + "\\Set\\MoreWindow.ini");
+                    string[] textstemp = File.ReadAllLines(Application.StartupPath + "\\Set\\MoreWindow.ini");
                     // A non-numeric first line throws, and the exception is caught below. Any
                     // ScratchPad.MapType set earlier is then kept.
                     ScratchPad.MapType = int.Parse(textstemp[0]);
@@ -412,25 +412,15 @@ namespace renravia
                 // are left uninitialised.
                 for (int i = 1; i < 17; i++)
                 {
-                    string web;
-                    if (i < 10)
-                    {
-                        web = "_0" + i;
-                    }
-                    else
-                    {
-                        web = "_" + i;
-                    }
                     // With the Map2 setting, no view is initialised here at all.
                     if (ScratchPad.setMAP != "Map2")
                     {
-                        string kys = "";
                         // CoreWebView2 is null until this completes, so the settings and the host
                         // object must come after it.
                         await webview2[i].EnsureCoreWebView2Async(null);
                         webview2[i].CoreWebView2.Settings.IsStatusBarEnabled = false;
                         webview2[i].CoreWebView2.Settings.AreDefaultContextMenusEnabled = false;
-                        webview2[i].Source = new Uri(ScratchPad.Directory + "Map\\Index_map" + kys + ".htm");
+                        webview2[i].Source = new Uri(ScratchPad.Directory + "Map\\Index_map.htm");
                         // Exposes this form to the page scripts as webBrowserObj. The class is
                         // ComVisible for this, which lets page script call public members such as
                         // getMapKey and mapok.
