@@ -51,18 +51,18 @@ namespace renravia
                             // is skipped and never reaches the month arithmetic.
                             if (((DateTime)dr5[4]).Year != 1900)
                             {
-                                // The value named days holds whole calendar months since the
+                                // months holds the whole calendar months since the
                                 // inspection date, from years and month numbers only; day of
                                 // month is handled by dayDiff. For example, now 2024/03/10 and
-                                // date 2019/07/20 gives year 5, days 3-7 = -4, then -4 + 60 = 56
+                                // date 2019/07/20 gives years 5, months 3-7 = -4, then -4 + 60 = 56
                                 // months, and dayDiff 20-10 = 10.
-                                int year = int.Parse(DateTime.Now.ToString("yyyy")) - int.Parse(DateTime.Parse(dr5[4].ToString()).ToString("yyyy"));
-                                int days = int.Parse(DateTime.Now.ToString("MM")) - int.Parse(DateTime.Parse(dr5[4].ToString()).ToString("MM"));
+                                int years = int.Parse(DateTime.Now.ToString("yyyy")) - int.Parse(DateTime.Parse(dr5[4].ToString()).ToString("yyyy"));
+                                int months = int.Parse(DateTime.Now.ToString("MM")) - int.Parse(DateTime.Parse(dr5[4].ToString()).ToString("MM"));
                                 int dayDiff = ((DateTime)dr5[4]).Day - DateTime.Now.Day;
-                                days = days + year * 12;
+                                months = months + years * 12;
                                 // The due date of a check every n months: this month when the
                                 // count is a whole number of periods, else next month.
-                                Func<int, string> due = n => ((DateTime)dr5[4]).AddMonths(days % n == 0 ? days : days + 1).ToString("yyyy/MM/dd");
+                                Func<int, string> due = n => ((DateTime)dr5[4]).AddMonths(months % n == 0 ? months : months + 1).ToString("yyyy/MM/dd");
                                 string car = dr5[3].ToString();
                                 // With no plate number the IMEI is shown, so the row still
                                 // identifies the vehicle.
@@ -76,7 +76,7 @@ namespace renravia
                                         // Over 120 months the check is half-yearly, from over 60
                                         // up to 120 it is yearly, and at 60 or less nothing is
                                         // listed for this type.
-                                        if (days > 120) {
+                                        if (months > 120) {
                                             // A vehicle is listed in two cases. One is the due
                                             // month itself (months a multiple of 6) while its day
                                             // is still ahead or today. The other is the month
@@ -84,7 +84,7 @@ namespace renravia
                                             // or passed the anniversary day. So at 125 months with
                                             // dayDiff -3 it shows, and at 126 months with dayDiff
                                             // -3 it no longer does.
-                                            if ((days % 6 == 0 && dayDiff >= 0) || (days % 6 == 5 && dayDiff <= 0))
+                                            if ((months % 6 == 0 && dayDiff >= 0) || (months % 6 == 5 && dayDiff <= 0))
                                             {
                                                 // The due month is the anniversary month plus a
                                                 // whole number of periods, so both branches take
@@ -100,8 +100,8 @@ namespace renravia
                                                     this.dataGridView_inspection.Rows.Add(i++, "驗車(半年驗)", car, dr5[5].ToString(), ((DateTime)dr5[4]).ToString("yyyy/MM/dd"), due(6));
                                             }
                                         }
-                                        else if (days > 60) {
-                                            if ((days % 12 == 0 && dayDiff >= 0) || (days % 12 == 11 && dayDiff <= 0))
+                                        else if (months > 60) {
+                                            if ((months % 12 == 0 && dayDiff >= 0) || (months % 12 == 11 && dayDiff <= 0))
                                             {
                                                 if (((DateTime)dr5[4]).Month == 1 && DateTime.Now.Month != 1)
                                                 {
@@ -113,12 +113,12 @@ namespace renravia
                                         }
                                         break;
                                     case "大客車":
-                                        if (days > 120)
+                                        if (months > 120)
                                         {
                                             // Buses over 120 months are checked every 4 months,
                                             // with the same window: the due month, or from the
                                             // anniversary day in the month before it.
-                                            if ((days % 4 == 0 && dayDiff >= 0) || (days % 4 == 3 && dayDiff <= 0))
+                                            if ((months % 4 == 0 && dayDiff >= 0) || (months % 4 == 3 && dayDiff <= 0))
                                             {
                                                 if (((DateTime)dr5[4]).Month == 1 && DateTime.Now.Month != 1)
                                                 {
@@ -128,9 +128,9 @@ namespace renravia
                                                     this.dataGridView_inspection.Rows.Add(i++, "驗車(年驗3次)", car, dr5[5].ToString(), ((DateTime)dr5[4]).ToString("yyyy/MM/dd"), due(4));
                                             }
                                         }
-                                        else if (days > 60)
+                                        else if (months > 60)
                                         {
-                                            if ((days % 12 == 0 && dayDiff >= 0) || (days % 12 == 11 && dayDiff <= 0))
+                                            if ((months % 12 == 0 && dayDiff >= 0) || (months % 12 == 11 && dayDiff <= 0))
                                             {
                                                 if (((DateTime)dr5[4]).Month == 1 && DateTime.Now.Month != 1)
                                                 {
@@ -145,8 +145,8 @@ namespace renravia
                                         // Rental vehicles move to half-yearly checks after 72
                                         // months and are checked yearly from over 36 months. At 36
                                         // or less nothing is listed.
-                                        if (days > 72) {
-                                            if ((days % 6 == 0 && dayDiff >= 0) || (days % 6 == 5 && dayDiff <= 0))
+                                        if (months > 72) {
+                                            if ((months % 6 == 0 && dayDiff >= 0) || (months % 6 == 5 && dayDiff <= 0))
                                             {
                                                 if (((DateTime)dr5[4]).Month == 1 && DateTime.Now.Month != 1)
                                                 {
@@ -156,9 +156,9 @@ namespace renravia
                                                     this.dataGridView_inspection.Rows.Add(i++, "驗車(半年驗)", car, dr5[5].ToString(), ((DateTime)dr5[4]).ToString("yyyy/MM/dd"), due(6));
                                             }
                                         }
-                                        else if (days > 36)
+                                        else if (months > 36)
                                         {
-                                            if ((days % 12 == 0 && dayDiff >= 0) || (days % 12 == 11 && dayDiff <= 0))
+                                            if ((months % 12 == 0 && dayDiff >= 0) || (months % 12 == 11 && dayDiff <= 0))
                                             {
                                                 if (((DateTime)dr5[4]).Month == 1 && DateTime.Now.Month != 1)
                                                 {
@@ -172,7 +172,7 @@ namespace renravia
                                     case "拖車板櫃":
                                         // Trailers have no age threshold and are checked yearly at
                                         // any age, including a date in the current month.
-                                        if ((days % 12 == 0 && dayDiff >= 0) || (days % 12 == 11 && dayDiff <= 0))
+                                        if ((months % 12 == 0 && dayDiff >= 0) || (months % 12 == 11 && dayDiff <= 0))
                                         {
                                             if (((DateTime)dr5[4]).Month == 1 && DateTime.Now.Month != 1)
                                             {
@@ -185,9 +185,9 @@ namespace renravia
                                     case "其它自用營業":
                                         // For this type only the half-yearly check over 60 months
                                         // exists, and younger vehicles are never listed.
-                                        if (days > 60  )
+                                        if (months > 60  )
                                         {
-                                            if ((days % 6 == 0 && dayDiff >= 0) || (days % 6 == 5 && dayDiff <= 0))
+                                            if ((months % 6 == 0 && dayDiff >= 0) || (months % 6 == 5 && dayDiff <= 0))
                                             {
                                                 if (((DateTime)dr5[4]).Month == 1 && DateTime.Now.Month != 1)
                                                 {
@@ -228,13 +228,13 @@ namespace renravia
         /// </summary>
         public void DataToExcel(DataGridView m_DataView)
         {
-            SaveFileDialog kk = new SaveFileDialog();
-            kk.Title = "保存EXECL文件";
-            kk.Filter = "EXECL文件(*.xls) |*.xls |所有文件(*.*) |*.*";
-            kk.FilterIndex = 1;
-            if (kk.ShowDialog() == DialogResult.OK)
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.Title = "保存EXECL文件";
+            sfd.Filter = "EXECL文件(*.xls) |*.xls |所有文件(*.*) |*.*";
+            sfd.FilterIndex = 1;
+            if (sfd.ShowDialog() == DialogResult.OK)
             {
-                string FileName = kk.FileName;//获得文件路径 
+                string FileName = sfd.FileName;//获得文件路径 
                 // The old file is removed first because OpenOrCreate does not truncate. Shorter
                 // new content would otherwise leave old bytes at the end.
                 if (File.Exists(FileName))

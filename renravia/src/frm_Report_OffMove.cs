@@ -200,7 +200,7 @@ namespace renravia
             {
                 // Clears what the map page shows before the new results are drawn.
                 win1.execScript("ClsData()", "javascript");
-                string V = "";
+                string team = "";
                 //取得客戶代號
                 using (SqlConnection conn = new SqlConnection())
                 {
@@ -219,11 +219,11 @@ namespace renravia
                         {
                             if (objSDR.Read())
                             {
-                                V = objSDR[0].ToString();
+                                team = objSDR[0].ToString();
                                 // The team code U64G is read from the U74G tables and connection.
-                                if (V == "U64G")
+                                if (team == "U64G")
                                 {
-                                    V = "U74G";
+                                    team = "U74G";
                                 }
                             }
                         }
@@ -234,7 +234,7 @@ namespace renravia
                 //根據客戶查詢
                 using (SqlConnection conn = new SqlConnection())
                 {
-                    conn.ConnectionString = ss.GetSqlConnectString(V);
+                    conn.ConnectionString = ss.GetSqlConnectString(team);
                     if (conn.State == ConnectionState.Closed)
                     {
                         conn.Open();
@@ -244,11 +244,11 @@ namespace renravia
                     // month from the start time's to the end time's is read in turn.
                     for (DateTime month = dtp_Start.Value.Date.AddDays(1 - dtp_Start.Value.Day); month <= dtp_End.Value; month = month.AddMonths(1))
                     {
-                        string tmp = month.ToString("yyyyMM");
-                        string tmp1 = "Log_" + V + "_" + tmp + "_" + formTool.frm_index.mIMEIArray[cb_carNum.SelectedIndex];
+                        string monthText = month.ToString("yyyyMM");
+                        string logTable = "Log_" + team + "_" + monthText + "_" + formTool.frm_index.mIMEIArray[cb_carNum.SelectedIndex];
                         // Doubling "]" keeps the whole name inside one bracketed identifier. The table
                         // name cannot be passed as a parameter, but the times are.
-                        string myStr = "select * from [" + tmp1.Replace("]", "]]") + "] where time >=@T1 and time <=@T2 and ACC='0' order by time";
+                        string myStr = "select * from [" + logTable.Replace("]", "]]") + "] where time >=@T1 and time <=@T2 and ACC='0' order by time";
                         using (SqlCommand cmd = new SqlCommand(myStr, conn))
                         {
                             cmd.Parameters.AddWithValue("T1", dtp_Start.Value.ToString("yyyy/MM/dd HH:mm:ss"));
@@ -267,8 +267,8 @@ namespace renravia
                                     // the same length and order.
                                     for (int i = 0; i < formTool.frm_index.CoordLat.Count; i++)
                                     {
-                                        double Y2_Lat = GetDistance(Y1_Lat, Y1_Long, formTool.frm_index.CoordLat[i], formTool.frm_index.CoordLong[i]);
-                                        if (Y2_Lat < 0.5)
+                                        double distance = GetDistance(Y1_Lat, Y1_Long, formTool.frm_index.CoordLat[i], formTool.frm_index.CoordLong[i]);
+                                        if (distance < 0.5)
                                         {
                                             ispass = true;
                                             break;
@@ -372,58 +372,58 @@ namespace renravia
                 double.TryParse(dgv_offmove.CurrentRow.Cells[6].Value.ToString(), out Lat);
                 double Long;
                 double.TryParse(dgv_offmove.CurrentRow.Cells[7].Value.ToString(), out Long);
-                string TmpD1 = dgv_offmove.CurrentRow.Cells[8].Value.ToString();
+                string dirIcon = dgv_offmove.CurrentRow.Cells[8].Value.ToString();
                 // An empty direction, "0" and "1" all map to marker 31. "2" to "8" map to 32 to
                 // 38. Any other value is passed through unchanged.
-                if (TmpD1 == "")
+                if (dirIcon == "")
                 {
-                    TmpD1 = "31";
+                    dirIcon = "31";
                 }
-                if (TmpD1 == "0")
+                if (dirIcon == "0")
                 {
-                    TmpD1 = "31";
+                    dirIcon = "31";
                 }
-                if (TmpD1 == "1")
+                if (dirIcon == "1")
                 {
-                    TmpD1 = "31";
+                    dirIcon = "31";
                 }
-                else if (TmpD1 == "2")
+                else if (dirIcon == "2")
                 {
-                    TmpD1 = "32";
+                    dirIcon = "32";
                 }
-                else if (TmpD1 == "3")
+                else if (dirIcon == "3")
                 {
-                    TmpD1 = "33";
+                    dirIcon = "33";
                 }
-                else if (TmpD1 == "4")
+                else if (dirIcon == "4")
                 {
-                    TmpD1 = "34";
+                    dirIcon = "34";
                 }
-                else if (TmpD1 == "5")
+                else if (dirIcon == "5")
                 {
-                    TmpD1 = "35";
+                    dirIcon = "35";
                 }
-                else if (TmpD1 == "6")
+                else if (dirIcon == "6")
                 {
-                    TmpD1 = "36";
+                    dirIcon = "36";
                 }
-                else if (TmpD1 == "7")
+                else if (dirIcon == "7")
                 {
-                    TmpD1 = "37";
+                    dirIcon = "37";
                 }
-                else if (TmpD1 == "8")
+                else if (dirIcon == "8")
                 {
-                    TmpD1 = "38";
+                    dirIcon = "38";
                 }
                 // The marker is added only when the map mode is not MAP1. Place(0) is called in
                 // every mode.
                 if (ScratchPad.setMAP != "MAP1")
                 {
                     win1.execScript("AddData(\"" + Lat.ToString() + "," + Long.ToString() + "\",\"" + dgv_offmove.CurrentRow.Cells[1].Value.ToString()
-                             + "\"," + (0).ToString() + "," + TmpD1 + ",\"labels\")", "javascript");
+                             + "\",0," + dirIcon + ",\"labels\")", "javascript");
                     wb_offMove.Document.InvokeScript("MarkStart");
                 }
-                win1.execScript("Place(" + (0).ToString() + ")", "javascript");
+                win1.execScript("Place(0)", "javascript");
             }
             catch (Exception ee)
             {
@@ -441,8 +441,8 @@ namespace renravia
                 // and map refresh are run after every site.
                 for (int i = 0; i < formTool.frm_index.CoordName.Count; i++)
                 {
-                    win1.execScript("CoordDate(\"" + (1).ToString() + "\"," + Newtonsoft.Json.JsonConvert.ToString(formTool.frm_index.CoordName[i]) + ",\"" + formTool.frm_index.CoordLong[i].ToString()
-                                    + "\",\"" + formTool.frm_index.CoordLat[i].ToString() + "\",\"Remark\",\"" + (1).ToString() + "\"," + i.ToString() + ")", "javascript");
+                    win1.execScript("CoordDate(\"1\"," + Newtonsoft.Json.JsonConvert.ToString(formTool.frm_index.CoordName[i]) + ",\"" + formTool.frm_index.CoordLong[i].ToString()
+                                    + "\",\"" + formTool.frm_index.CoordLat[i].ToString() + "\",\"Remark\",\"1\"," + i.ToString() + ")", "javascript");
 
                     win1.execScript("ToMyLatLng()", "javascript");
                     win1.execScript("getmap()", "javascript");
@@ -465,13 +465,13 @@ namespace renravia
         }
         public void DataToExcel(DataGridView m_DataView)
         {
-            SaveFileDialog kk = new SaveFileDialog();
-            kk.Title = "保存EXECL文件";
-            kk.Filter = "EXECL文件(*.xls) |*.xls |所有文件(*.*) |*.*";
-            kk.FilterIndex = 1;
-            if (kk.ShowDialog() == DialogResult.OK)
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.Title = "保存EXECL文件";
+            sfd.Filter = "EXECL文件(*.xls) |*.xls |所有文件(*.*) |*.*";
+            sfd.FilterIndex = 1;
+            if (sfd.ShowDialog() == DialogResult.OK)
             {
-                string FileName = kk.FileName;
+                string FileName = sfd.FileName;
                 // The old file is deleted first, because OpenOrCreate does not truncate. Without
                 // the delete, a shorter export would keep trailing bytes from the old file.
                 if (File.Exists(FileName))

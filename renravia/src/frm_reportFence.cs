@@ -130,8 +130,8 @@ namespace renravia
         /// </summary>
         void UpdateEM()
         {
-            // iiii ends as the index of the first longest entry in mIMEIs.
-            int iiii = 0;
+            // longest ends as the index of the first longest entry in mIMEIs.
+            int longest = 0;
             cb_carNum.Items.Clear();
             // Item 0 is always the all-vehicles entry, so vehicle i sits at combo index i + 1.
             // Later code depends on this offset.
@@ -139,13 +139,13 @@ namespace renravia
             for (int i = 0; i < formTool.frm_index.mIMEIs.Count; i++)
             {
                 cb_carNum.Items.Add(formTool.frm_index.mIMEIs[i]);
-                if (formTool.frm_index.mIMEIs[i].Length > formTool.frm_index.mIMEIs[iiii].Length)
+                if (formTool.frm_index.mIMEIs[i].Length > formTool.frm_index.mIMEIs[longest].Length)
                 {
-                    iiii = i;
+                    longest = i;
                 }
             }
             // The +1 skips the all-vehicles entry. With no vehicles, item 0 itself is measured.
-            string myString = (string)cb_carNum.Items[formTool.frm_index.mIMEIs.Count > 0 ? iiii + 1 : 0];
+            string myString = (string)cb_carNum.Items[formTool.frm_index.mIMEIs.Count > 0 ? longest + 1 : 0];
 
             // 計算字串的寬度
             int textWidth = TextRenderer.MeasureText(myString + "00", cb_carNum.Font).Width;
@@ -200,27 +200,27 @@ namespace renravia
 
             // One pass for a single vehicle. For all vehicles, one pass per combo item except item
             // 0.
-            int S1 = 1;
-            Boolean T;
-            T = false;
+            int passes = 1;
+            Boolean allCars;
+            allCars = false;
             if(cb_carNum.Text.Trim() == "全部車輛"){
-                S1 = cb_carNum.Items.Count - 1;
-                T = true;
+                passes = cb_carNum.Items.Count - 1;
+                allCars = true;
             }
 
-            for (int SS = 0; SS < S1; SS++)
+            for (int car = 0; car < passes; car++)
             {
 
                 try
                 {
-                    if(T == true)
+                    if(allCars == true)
                     {
                         // Moving the selection drives both the IMEI lookup and the device text
                         // written into each row.
-                        cb_carNum.SelectedIndex = SS + 1;
+                        cb_carNum.SelectedIndex = car + 1;
                     }
                     //判斷資料庫來源
-                    string sqlTableName = "";
+                    string team = "";
                     using (SqlConnection connT = new SqlConnection())
                     {
                         connT.ConnectionString = ScratchPad.sqlconnect;
@@ -239,9 +239,9 @@ namespace renravia
                             {
                                 if (readerT.Read())
                                 {
-                                    sqlTableName = readerT[0].ToString();
+                                    team = readerT[0].ToString();
                                     // Rows whose team is U64G are read from the U74G source.
-                                    if (sqlTableName == "U64G") { sqlTableName = "U74G"; }
+                                    if (team == "U64G") { team = "U74G"; }
                                 }
                             }
                         }
@@ -250,20 +250,20 @@ namespace renravia
                     Thread.Sleep(100);
                     using (SqlConnection conn = new SqlConnection())
                     {
-                        conn.ConnectionString = ss.GetSqlConnectString(sqlTableName);
+                        conn.ConnectionString = ss.GetSqlConnectString(team);
                         if (conn.State == ConnectionState.Closed)
                         {
                             conn.Open();
                         }
-                        int iii = 0;
+                        int rowNum = 0;
                         Double direct = 0;
                         string Dir = "";
                         // The log tables are one a month, so each month from the start time's to the
                         // end time's is read in turn.
                         for (DateTime month = dtp_Start.Value.Date.AddDays(1 - dtp_Start.Value.Day); month <= dtp_End.Value; month = month.AddMonths(1))
                         {
-                            string NUM123 = month.ToString("yyyyMM");
-                            string Log_table = "Log_" + sqlTableName + "_" + NUM123 + "_" + formTool.frm_index.mIMEIArray[cb_carNum.SelectedIndex - 1];
+                            string monthText = month.ToString("yyyyMM");
+                            string Log_table = "Log_" + team + "_" + monthText + "_" + formTool.frm_index.mIMEIArray[cb_carNum.SelectedIndex - 1];
                             // The table name is built from database values and the IMEI, so it cannot
                             // be a parameter. Only the time bounds are parameterised.
                             string sqlstr = "select * from " + Log_table + " where time >=@S and time <=@E order by time";
@@ -315,12 +315,12 @@ namespace renravia
                                                 // An unmatched angle ends as "0".
                                                 Dir = DirectName(direct);
                                                 Dir = Direct(Dir);
-                                                iii = iii + 1;
+                                                rowNum = rowNum + 1;
                                                 // Cell order is relied on elsewhere: 7 latitude, 8
                                                 // longitude, 9 direction code, 11 landmark index.
                                                 // Distance is shown in whole metres, e.g. 0.1234 km
                                                 // becomes 123公尺.
-                                                dgv_fence.Rows.Add(iii.ToString(), cb_carNum.Text, DateTime.Parse(reader["time"].ToString()).ToString("yyyy/MM/dd HH:mm:ss"), returnStatus, formTool.frm_index.CoordSpeed[k], reader["speed"].ToString(), formTool.frm_index.CoordName[k], reader["latitude"].ToString(), reader["longitude"].ToString(), Dir, Convert.ToInt32(distance * 1000).ToString() + "公尺", k);
+                                                dgv_fence.Rows.Add(rowNum.ToString(), cb_carNum.Text, DateTime.Parse(reader["time"].ToString()).ToString("yyyy/MM/dd HH:mm:ss"), returnStatus, formTool.frm_index.CoordSpeed[k], reader["speed"].ToString(), formTool.frm_index.CoordName[k], reader["latitude"].ToString(), reader["longitude"].ToString(), Dir, Convert.ToInt32(distance * 1000).ToString() + "公尺", k);
                                                 break;
                                             }
                                         }
@@ -493,21 +493,21 @@ namespace renravia
                     {
                         direct = "0";
                     }
-                    String speed = "";
+                    String state = "";
                     // Only the first two characters of the status cell are compared.
                     if (dgv_fence.CurrentRow.Cells[3].Value.ToString().Length > 2)
                     {
-                        speed = dgv_fence.CurrentRow.Cells[3].Value.ToString().Remove(2);
+                        state = dgv_fence.CurrentRow.Cells[3].Value.ToString().Remove(2);
                     }
                     else
                     {
-                        speed = dgv_fence.CurrentRow.Cells[3].Value.ToString();
+                        state = dgv_fence.CurrentRow.Cells[3].Value.ToString();
                     }
 
                     // Group digits are 0 for driving, 1 for idle or stopped, 2 for speeding and 3
                     // for engine off. For example, speeding heading east (3) gives "23". Direction
                     // "0" is never rewritten, so it stays "0" in every group.
-                    if (speed == "行駛")
+                    if (state == "行駛")
                     {
                         if (direct == "1")
                         {
@@ -542,7 +542,7 @@ namespace renravia
                             direct = "08";
                         }
                     }
-                    else if (speed == "怠速" || speed == "停留")
+                    else if (state == "怠速" || state == "停留")
                     {
                         if (direct == "1")
                         {
@@ -578,7 +578,7 @@ namespace renravia
                         }
                     }
 
-                    if (speed == "超速")
+                    if (state == "超速")
                     {
                         if (direct == "1")
                         {
@@ -614,7 +614,7 @@ namespace renravia
                         }
                     }
 
-                    if (speed == "熄火")
+                    if (state == "熄火")
                     {
                         if (direct == "1")
                         {
@@ -655,11 +655,11 @@ namespace renravia
                     {
                         // direct is inserted unquoted, so the script receives it as a number.
                         // Leading zeros such as "03" reach it as 3.
-                        webView21.ExecuteScriptAsync("AddData(\"" + lon.ToString() + "," + lat.ToString() + "\",\"" + dgv_fence.CurrentRow.Cells[1].Value.ToString() + "\"," + 0.ToString() + "," + direct + ")");
+                        webView21.ExecuteScriptAsync("AddData(\"" + lon.ToString() + "," + lat.ToString() + "\",\"" + dgv_fence.CurrentRow.Cells[1].Value.ToString() + "\"," + 0 + "," + direct + ")");
                     }
                     else
                     {
-                        webView21.ExecuteScriptAsync("AddData(\"" + lat.ToString() + "," + lon.ToString() + "\",\"" + dgv_fence.CurrentRow.Cells[1].Value.ToString() + "\"," + 0.ToString() + "," + direct + ",\"labels\")");
+                        webView21.ExecuteScriptAsync("AddData(\"" + lat.ToString() + "," + lon.ToString() + "\",\"" + dgv_fence.CurrentRow.Cells[1].Value.ToString() + "\"," + 0 + "," + direct + ",\"labels\")");
                         webView21.ExecuteScriptAsync("MarkStart()");
                     }
                     
@@ -680,7 +680,7 @@ namespace renravia
             {
                 // Passes the landmark as longitude then latitude, with its index ii as the last
                 // argument.
-                webView21.ExecuteScriptAsync("CoordDate(\"" + (1).ToString() + "\"," + JsonConvert.ToString(formTool.frm_index.CoordName[ii]) + ",\"" + formTool.frm_index.CoordLong[ii].ToString() + "\",\"" + formTool.frm_index.CoordLat[ii].ToString() + "\",\"Remark\",\"" + (1).ToString() + "\"," + ii.ToString() + ")");
+                webView21.ExecuteScriptAsync("CoordDate(\"1\"," + JsonConvert.ToString(formTool.frm_index.CoordName[ii]) + ",\"" + formTool.frm_index.CoordLong[ii].ToString() + "\",\"" + formTool.frm_index.CoordLat[ii].ToString() + "\",\"Remark\",\"1\"," + ii.ToString() + ")");
                 webView21.ExecuteScriptAsync("ToMyLatLng()");
                 webView21.ExecuteScriptAsync("getmap()");
                 
@@ -704,13 +704,13 @@ namespace renravia
         {
             // Writes a UTF-16 tab-separated text file with an .xls name, not a native workbook.
             // Hidden columns are left out of both the header and the rows.
-            SaveFileDialog kk = new SaveFileDialog();
-            kk.Title = "保存EXECL文件";
-            kk.Filter = "EXECL文件(*.xls) |*.xls |所有文件(*.*) |*.*";
-            kk.FilterIndex = 1;
-            if (kk.ShowDialog() == DialogResult.OK)
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.Title = "保存EXECL文件";
+            sfd.Filter = "EXECL文件(*.xls) |*.xls |所有文件(*.*) |*.*";
+            sfd.FilterIndex = 1;
+            if (sfd.ShowDialog() == DialogResult.OK)
             {
-                string FileName = kk.FileName;
+                string FileName = sfd.FileName;
                 // An existing file is deleted first because OpenOrCreate alone would not truncate
                 // it, leaving old bytes past the new content.
                 if (File.Exists(FileName))
@@ -718,7 +718,7 @@ namespace renravia
 
                 FileStream myStream;
                 myStream = new FileStream(FileName, FileMode.OpenOrCreate, FileAccess.Write);
-                StreamWriter stre = new StreamWriter(myStream, System.Text.Encoding.Unicode);
+                StreamWriter writer = new StreamWriter(myStream, System.Text.Encoding.Unicode);
                 string str = "";
                 //写标题
                 for (int i = 0; i < m_DataView.Columns.Count; i++)
@@ -729,7 +729,7 @@ namespace renravia
                         str += m_DataView.Columns[i].HeaderText.ToString() + Convert.ToChar(9);
                     }
                 }
-                stre.WriteLine(str);
+                writer.WriteLine(str);
                 str = "";
                 //写内容
                 for (int j = 0; j < m_DataView.Rows.Count; j++)
@@ -772,10 +772,10 @@ namespace renravia
                             }
                         }
                     }
-                    stre.WriteLine(str);
+                    writer.WriteLine(str);
                     str = "";
                 }
-                stre.Close();
+                writer.Close();
                 myStream.Close();
                 MessageBox.Show(this, "保存成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
