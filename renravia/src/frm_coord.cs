@@ -411,12 +411,12 @@ namespace renravia
                             string tname = odr["地標名稱"].ToString().Trim();
                             string tlongitude = odr["經度"].ToString().Trim();
                             string tlatitude = odr["緯度"].ToString().Trim();
-                            string ttname = odr["註解"].ToString().Trim();
-                            string micon = odr["圖示"].ToString().Trim();
+                            string tremark = odr["註解"].ToString().Trim();
+                            string ticon = odr["圖示"].ToString().Trim();
                             // Rows missing name, longitude, latitude or icon are skipped; the
                             // remark may be empty. Imported rows always get meter 500, and speed
                             // is not set.
-                            if (tname != "" && tlongitude != "" && tlatitude != "" && micon != "")
+                            if (tname != "" && tlongitude != "" && tlatitude != "" && ticon != "")
                             {
                                 string str = "insert into Coord(name,longitude,latitude,remark,meter,login,icon)values(@A1,@A2,@A3,@A4,@A5,@A6,@A7)";
                                 using (SqlConnection conn2 = new SqlConnection())
@@ -429,10 +429,10 @@ namespace renravia
                                         cmd2.Parameters.AddWithValue("A1", tname);
                                         cmd2.Parameters.AddWithValue("A2", tlongitude);
                                         cmd2.Parameters.AddWithValue("A3", tlatitude);
-                                        cmd2.Parameters.AddWithValue("A4", ttname);
+                                        cmd2.Parameters.AddWithValue("A4", tremark);
                                         cmd2.Parameters.AddWithValue("A5", "500");
                                         cmd2.Parameters.AddWithValue("A6", ScratchPad.loginAdmin);
-                                        cmd2.Parameters.AddWithValue("A7", micon);
+                                        cmd2.Parameters.AddWithValue("A7", ticon);
                                         cmd2.ExecuteNonQuery();
                                     }
                                 }
@@ -465,7 +465,7 @@ namespace renravia
         private void btn_search_Click(object sender, EventArgs e)
         {
             btn_search.Enabled = false;
-            bool cbo1 = false;
+            bool found = false;
             // Finds the first name that contains the search text, using the ordinal,
             // case-sensitive String.Contains. An empty search text matches the first record.
             for (int j = 0; j < list_Name.Count; j++)
@@ -495,12 +495,12 @@ namespace renravia
                     toMap();
                     thisnum = j + 1;
                     toolStripStatusLabel1.Text = "資料錄： " + thisnum.ToString() + "/" + maxNum.ToString();
-                    cbo1 = true;
+                    found = true;
                     break;
                 }
             }
             // The search panel stays open with the error label when nothing matches.
-            if (!cbo1) { label_searchError.Visible = true; } else { panel_search.Visible = false; label_searchError.Visible = false; }
+            if (!found) { label_searchError.Visible = true; } else { panel_search.Visible = false; label_searchError.Visible = false; }
             btn_search.Enabled = true;
         }
         private void btn_searchExit_Click(object sender, EventArgs e)

@@ -263,23 +263,23 @@ namespace renravia
                 lats[j] = new List<double>();
                 try
                 {
-                    string[] AA = FenceLatlng[j].Split(',');
-                    for (int i = 0; i < AA.Length; i++)
+                    string[] parts = FenceLatlng[j].Split(',');
+                    for (int i = 0; i < parts.Length; i++)
                     {
                         // Because empty items are skipped on each side independently, lngs[j] and
                         // lats[j] stay the same length only if the string alternates properly.
                         if (i % 2 == 0)
                         {
-                            if (AA[i] != "")
+                            if (parts[i] != "")
                             {
-                                lngs[j].Add(double.Parse(AA[i]));
+                                lngs[j].Add(double.Parse(parts[i]));
                             }
                         }
                         else
                         {
-                            if (AA[i] != "")
+                            if (parts[i] != "")
                             {
-                                lats[j].Add(double.Parse(AA[i]));
+                                lats[j].Add(double.Parse(parts[i]));
                             }
                         }
                     }
@@ -681,7 +681,7 @@ namespace renravia
 
                     // Longitude where the edge meets the point's latitude, by linear
                     // interpolation. For the edge (0,0)-(10,10) at lat1 = 4, this gives lng = 4.
-                    double lng = (double)(lat1 - lats[i]) * (double)(lngs[iLine2] - lngs[i]) / (double)(lats[iLine2] - lats[i]) + lngs[i];
+                    double lng = (lat1 - lats[i]) * (lngs[iLine2] - lngs[i]) / (lats[iLine2] - lats[i]) + lngs[i];
                     if (lng > lng1)
                         ++iSum;
                     else if (lng == lng1)
