@@ -40,21 +40,21 @@ namespace CMSV6OCXLib {
         /// same arguments in the same order. A handler that throws passes the exception back
         /// through the COM call into the control.
         /// </summary>
-        public void ClickViewWnd(int a, string b) {
+        public void ClickViewWnd(int nWindow, string strTitle) {
             if ((this.m_ClickViewWndDelegate != null)) {
-                this.m_ClickViewWndDelegate(a, b);
+                this.m_ClickViewWndDelegate(nWindow, strTitle);
             }
         }
         
-        public void DBClickViewWnd(int a, string b) {
+        public void DBClickViewWnd(int nWindow, string strTitle) {
             if ((this.m_DBClickViewWndDelegate != null)) {
-                this.m_DBClickViewWndDelegate(a, b);
+                this.m_DBClickViewWndDelegate(nWindow, strTitle);
             }
         }
         
-        public void RClickViewWnd(int a, string b) {
+        public void RClickViewWnd(int nWindow, string strTitle) {
             if ((this.m_RClickViewWndDelegate != null)) {
-                this.m_RClickViewWndDelegate(a, b);
+                this.m_RClickViewWndDelegate(nWindow, strTitle);
             }
         }
         
@@ -62,21 +62,21 @@ namespace CMSV6OCXLib {
         /// All eight arguments go through unchanged, including both DateTime values. Any conversion
         /// from COM dates happens before this method runs.
         /// </summary>
-        public void RecSearchEvent(string a, System.DateTime b, System.DateTime c, int d, int e, int f, int g, int h) {
+        public void RecSearchEvent(string strFile, System.DateTime nStartTime, System.DateTime nEndTime, int nFileLen, int nFileType, int nSvrID, int nLocation, int nChannel) {
             if ((this.m_RecSearchEventDelegate != null)) {
-                this.m_RecSearchEventDelegate(a, b, c, d, e, f, g, h);
+                this.m_RecSearchEventDelegate(strFile, nStartTime, nEndTime, nFileLen, nFileType, nSvrID, nLocation, nChannel);
             }
         }
         
-        public void RecSearchMsgEvent(int a, int b) {
+        public void RecSearchMsgEvent(int nMsg, int nParam) {
             if ((this.m_RecSearchMsgEventDelegate != null)) {
-                this.m_RecSearchMsgEventDelegate(a, b);
+                this.m_RecSearchMsgEventDelegate(nMsg, nParam);
             }
         }
         
-        public void DownFileEvent(int a, int b) {
+        public void DownFileEvent(int nMsg, int nParam) {
             if ((this.m_DownFileEventDelegate != null)) {
-                this.m_DownFileEventDelegate(a, b);
+                this.m_DownFileEventDelegate(nMsg, nParam);
             }
         }
         
@@ -84,15 +84,15 @@ namespace CMSV6OCXLib {
         /// The thirteen arguments must stay in this order to match the delegate type. Reordering
         /// two ints would still compile but would hand the wrong values to the handler.
         /// </summary>
-        public void GpsStateEvent(string a, System.DateTime b, int c, int d, int e, int f, int g, int h, int i, int j, int k, int l, string m) {
+        public void GpsStateEvent(string devIDNO, System.DateTime gpsTime, int speed, int youLiang, int huangXiang, int status1, int status2, int status3, int status4, int jingDu, int weiDu, int parkTime, string reserve) {
             if ((this.m_GpsStateEventDelegate != null)) {
-                this.m_GpsStateEventDelegate(a, b, c, d, e, f, g, h, i, j, k, l, m);
+                this.m_GpsStateEventDelegate(devIDNO, gpsTime, speed, youLiang, huangXiang, status1, status2, status3, status4, jingDu, weiDu, parkTime, reserve);
             }
         }
         
-        public void SnapshotDevEvent(string a, int b, string c, int d) {
+        public void SnapshotDevEvent(string strDevIDNO, int nChannel, string strFilePath, int nError) {
             if ((this.m_SnapshotDevEventDelegate != null)) {
-                this.m_SnapshotDevEventDelegate(a, b, c, d);
+                this.m_SnapshotDevEventDelegate(strDevIDNO, nChannel, strFilePath, nError);
             }
         }
         
@@ -100,45 +100,45 @@ namespace CMSV6OCXLib {
         /// The float and int positions are interleaved. Keeping the signature identical to the
         /// event interface is what lets the COM call bind to this method.
         /// </summary>
-        public void GetDevNetFlowStatistics(string a, int b, float c, float d, int e, int f, int g, int h, float i, float j, int k, int l, int m) {
+        public void GetDevNetFlowStatistics(string szDevIDNO, int nResult, float fFlowUsedToday, float fFlowUsedMonth, int nStatisticsTime, int nIsOpenFlowCount, int nIsOpenDayFlowRemind, int nIsOpenMonthFlwRemind, float fDayLimit, float fMonthLimit, int nDayRemind, int nMonthRemind, int nMonthTotleDay) {
             if ((this.m_GetDevNetFlowStatisticsDelegate != null)) {
-                this.m_GetDevNetFlowStatisticsDelegate(a, b, c, d, e, f, g, h, i, j, k, l, m);
+                this.m_GetDevNetFlowStatisticsDelegate(szDevIDNO, nResult, fFlowUsedToday, fFlowUsedMonth, nStatisticsTime, nIsOpenFlowCount, nIsOpenDayFlowRemind, nIsOpenMonthFlwRemind, fDayLimit, fMonthLimit, nDayRemind, nMonthRemind, nMonthTotleDay);
             }
         }
         
-        public void SetDevNetFlowStatistics(string a, int b) {
+        public void SetDevNetFlowStatistics(string szDevIDNO, int nResult) {
             if ((this.m_SetDevNetFlowStatisticsDelegate != null)) {
-                this.m_SetDevNetFlowStatisticsDelegate(a, b);
+                this.m_SetDevNetFlowStatisticsDelegate(szDevIDNO, nResult);
             }
         }
         
-        public void VehicleAlarmEvent(string a, string b, string c) {
+        public void VehicleAlarmEvent(string szDevIDNO, string szAlarmInfo, string szGPSInfo) {
             if ((this.m_VehicleAlarmEventDelegate != null)) {
-                this.m_VehicleAlarmEventDelegate(a, b, c);
+                this.m_VehicleAlarmEventDelegate(szDevIDNO, szAlarmInfo, szGPSInfo);
             }
         }
         
-        public void GpsStateEventEx(string a, string b) {
+        public void GpsStateEventEx(string lpDevIDNO, string lpGPSInfo) {
             if ((this.m_GpsStateEventExDelegate != null)) {
-                this.m_GpsStateEventExDelegate(a, b);
+                this.m_GpsStateEventExDelegate(lpDevIDNO, lpGPSInfo);
             }
         }
         
-        public void DownFileExEvent(int a, int b) {
+        public void DownFileExEvent(int nMsg, int nParam) {
             if ((this.m_DownFileExEventDelegate != null)) {
-                this.m_DownFileExEventDelegate(a, b);
+                this.m_DownFileExEventDelegate(nMsg, nParam);
             }
         }
         
-        public void GetDevIDNOForPlateNumEvent(string a) {
+        public void GetDevIDNOForPlateNumEvent(string lpDevIDNO) {
             if ((this.m_GetDevIDNOForPlateNumEventDelegate != null)) {
-                this.m_GetDevIDNOForPlateNumEventDelegate(a);
+                this.m_GetDevIDNOForPlateNumEventDelegate(lpDevIDNO);
             }
         }
         
-        public void TransparentConfigEvent(int a, string b) {
+        public void TransparentConfigEvent(int iResult, string lpParam) {
             if ((this.m_TransparentConfigEventDelegate != null)) {
-                this.m_TransparentConfigEventDelegate(a, b);
+                this.m_TransparentConfigEventDelegate(iResult, lpParam);
             }
         }
         
