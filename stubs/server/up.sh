@@ -12,5 +12,5 @@ if [ -z "${DISPLAY:-}" ]; then
   Xvfb :77 -screen 0 1920x1080x24 > .run/xvfb.log 2>&1 &
   STARTED_PIDS="$STARTED_PIDS $!"
   export DISPLAY=:77
-  sleep 1
+  for _ in $(seq 50); do [ -S /tmp/.X11-unix/X77 ] && break; sleep 0.2; done
 fi
